@@ -1,0 +1,42 @@
+using System.Windows.Forms;
+
+namespace CaldeBex.PowerPoint
+{
+    public partial class ActAfter_ImportStory : Form
+    {
+        /// <summary>
+        /// Holds the default enum value until OK closes the form; the caller reads it after the
+        /// dialog returns.
+        /// </summary>
+        public CaldeBex.Utility.actAfterImportStoryActions actionResult;
+
+        public ActAfter_ImportStory()
+        {
+            InitializeComponent();
+        }
+
+        private void button_OK_Click(object sender, System.EventArgs e)
+        {
+            // A radio button is checked by default in the designer, so this guard only triggers if
+            // no option is checked.
+            if (!(radioButton_openExpose.Checked || radioButton_buildExpose.Checked || radioButton_continue.Checked || radioButton_exitTool.Checked))
+            {
+                System.Windows.Forms.MessageBox.Show(Res.TwNo01, Res.TwNo02);
+                return;
+            }
+
+            // Continue falls through to isNothing, the same value a caller sees if the form is
+            // never confirmed.
+            if (radioButton_buildExpose.Checked)
+                actionResult = CaldeBex.Utility.actAfterImportStoryActions.buildExpose;
+            else if (radioButton_exitTool.Checked)
+                actionResult = CaldeBex.Utility.actAfterImportStoryActions.exitTool;
+            else if (radioButton_openExpose.Checked)
+                actionResult = CaldeBex.Utility.actAfterImportStoryActions.openExpose;
+            else
+                actionResult = CaldeBex.Utility.actAfterImportStoryActions.isNothing;
+
+            this.Close();
+        }
+    }
+}

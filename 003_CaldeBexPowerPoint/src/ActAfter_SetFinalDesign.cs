@@ -1,0 +1,37 @@
+using System;
+using System.Windows.Forms;
+
+namespace CaldeBex.PowerPoint
+{
+    public partial class ActAfter_SetFinalDesign : Form
+    {
+        /// <summary>
+        /// Stays at its default until OK succeeds, because the form has no control box and OK is
+        /// the only close path.
+        /// </summary>
+        public CaldeBex.Utility.actAfterSetFinalDesignActions actionResult;
+
+        public ActAfter_SetFinalDesign()
+        {
+            InitializeComponent();
+        }
+
+        private void button_OK_Click(object sender, EventArgs e)
+        {
+            if (!radioButton_buildExpose.Checked && !radioButton_exitTool.Checked)
+            {
+                DialogResult res = System.Windows.Forms.MessageBox.Show(Res.TwNo01, Res.TwNo02);
+                return;
+            }
+
+            // Any state other than build maps to exitTool, which is safe only because the guard
+            // above requires one of the two.
+            if (radioButton_buildExpose.Checked)
+                actionResult = CaldeBex.Utility.actAfterSetFinalDesignActions.buildExpose;
+            else
+                actionResult = CaldeBex.Utility.actAfterSetFinalDesignActions.exitTool;
+
+            this.Close();
+        }
+    }
+}

@@ -1,0 +1,134 @@
+using System;
+
+namespace CaldeBex.PowerPoint
+{
+    partial class ActAfter_SetFinalDesign
+    {
+        /// <summary>
+        /// 必要なデザイナ変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components;
+
+        /// <summary>
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>
+        protected override void Dispose(bool disposing)
+        {
+            // The components container may be null, so guard before disposing it.
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows フォーム デザイナで生成されたコード
+
+        /// <summary>
+        /// デザイナ サポートに必要なメソッドです。このメソッドの内容を
+        /// コード エディタで変更しないでください。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.button_OK = new System.Windows.Forms.Button();
+            this.radioButton_exitTool = new System.Windows.Forms.RadioButton();
+            this.radioButton_buildExpose = new System.Windows.Forms.RadioButton();
+            this.label_question = new System.Windows.Forms.Label();
+            this.checkBox_saveChoice = new System.Windows.Forms.CheckBox();
+            this.SuspendLayout();
+            // 
+            // button_OK
+            // 
+            this.button_OK.Location = new System.Drawing.Point(249, 180);
+            this.button_OK.Name = "button_OK";
+            this.button_OK.Size = new System.Drawing.Size(145, 30);
+            this.button_OK.TabIndex = 6;
+            this.button_OK.Text = "OK";
+            this.button_OK.UseVisualStyleBackColor = true;
+            this.button_OK.Click += new System.EventHandler(this.button_OK_Click);
+            // 
+            // radioButton_exitTool
+            // 
+            this.radioButton_exitTool.AutoSize = true;
+            this.radioButton_exitTool.Checked = true;
+            this.radioButton_exitTool.Location = new System.Drawing.Point(28, 69);
+            this.radioButton_exitTool.Name = "radioButton_exitTool";
+            this.radioButton_exitTool.Size = new System.Drawing.Size(327, 17);
+            this.radioButton_exitTool.TabIndex = 1;
+            this.radioButton_exitTool.TabStop = true;
+            this.radioButton_exitTool.Text = "JP[ツールを終了する。](JP)GT[Terminate this tool.](GT)";
+            this.radioButton_exitTool.UseVisualStyleBackColor = true;
+            // 
+            // radioButton_buildExpose
+            // 
+            this.radioButton_buildExpose.AutoSize = true;
+            this.radioButton_buildExpose.Location = new System.Drawing.Point(28, 92);
+            this.radioButton_buildExpose.Name = "radioButton_buildExpose";
+            this.radioButton_buildExpose.Size = new System.Drawing.Size(215, 17);
+            this.radioButton_buildExpose.TabIndex = 4;
+            this.radioButton_buildExpose.Text = "JP[プレゼンテーションを作成する](JP)GT[Build a presentation.](GT)";
+            this.radioButton_buildExpose.UseVisualStyleBackColor = true;
+            // 
+            // label_question
+            // 
+            this.label_question.AutoSize = true;
+            this.label_question.Location = new System.Drawing.Point(12, 9);
+            this.label_question.Name = "label_question";
+            this.label_question.Size = new System.Drawing.Size(378, 39);
+            this.label_question.TabIndex = 7;
+            this.label_question.Text = "JP[スピーキング配列の確認が完了しました。\r\n]JP[次の処理をお選びください。](JP)GT[The confir" +
+    "mation of the sequence of speaking completed.<br/\r\n>Please select what to do nex" +
+    "t.](GT)";
+            // 
+            // checkBox_saveChoice
+            // 
+            this.checkBox_saveChoice.AutoSize = true;
+            this.checkBox_saveChoice.Location = new System.Drawing.Point(28, 142);
+            this.checkBox_saveChoice.Name = "checkBox_saveChoice";
+            this.checkBox_saveChoice.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.checkBox_saveChoice.Size = new System.Drawing.Size(325, 17);
+            this.checkBox_saveChoice.TabIndex = 5;
+            this.checkBox_saveChoice.Text = "JP[選択内容を以後のインポートで行わず内部で記憶する](JP)GT[Remember your selecti" +
+    "on and do it next time.](GT)";
+            this.checkBox_saveChoice.UseVisualStyleBackColor = true;
+            // 
+            // ActAfter_SetFinalDesign
+            // 
+            this.AcceptButton = this.button_OK;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(406, 222);
+            this.ControlBox = false;
+            this.Controls.Add(this.checkBox_saveChoice);
+            this.Controls.Add(this.label_question);
+            this.Controls.Add(this.radioButton_buildExpose);
+            this.Controls.Add(this.radioButton_exitTool);
+            this.Controls.Add(this.button_OK);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximumSize = new System.Drawing.Size(412, 248);
+            this.MinimumSize = new System.Drawing.Size(412, 248);
+            this.Name = "ActAfter_SetFinalDesign";
+            this.ShowIcon = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "JP[確認](JP)GT[Confirmation](GT)";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        /// <summary>
+        /// The exit option is the default here, unlike the other two dialogs.
+        /// </summary>
+        private System.Windows.Forms.Button button_OK;
+        private System.Windows.Forms.RadioButton radioButton_buildExpose;
+        public System.Windows.Forms.Label label_question;
+        private System.Windows.Forms.RadioButton radioButton_exitTool;
+        /// <summary>
+        /// Public so the caller can read it after closing and decide whether to store the choice.
+        /// </summary>
+        public System.Windows.Forms.CheckBox checkBox_saveChoice;
+    }
+}
