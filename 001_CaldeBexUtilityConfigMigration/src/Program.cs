@@ -18,11 +18,11 @@ namespace CaldeBex.Utility.ConfigMigration
             // migration.
             if (args.Length > 0 && args[0].Equals("PPT2003"))
             {
-                application = ConfiguredApplication.Ppt2003;
+                application = ConfiguredApplication.PowerPoint2003;
             }
             else if (args.Length > 0 && args[0].Equals("PPT2007"))
             {
-                application = ConfiguredApplication.Ppt2007;
+                application = ConfiguredApplication.PowerPoint2007;
             }
             else
             {

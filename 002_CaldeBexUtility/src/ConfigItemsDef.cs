@@ -6,7 +6,8 @@ namespace CaldeBex.Utility
     public enum ConfiguredApplication
     {
         PowerPoint2003,
-        PowerPoint2007
+        PowerPoint2007,
+        WORD
     }
    
     /// <summary>

@@ -468,6 +468,22 @@ namespace CaldeBex.Utility
                     break;
             }
 
+            // Mirrors the after-applying-the-final-design switch in loadConfiguration.
+            switch (this.afterFinalDesignCombo.SelectedIndex )
+            {
+                case 0:
+                    this.currentConfiguration.after_apply_final_design_choice = actAfterSetFinalDesignActions.editSlide;
+                    break;
+
+                case 1:
+                    this.currentConfiguration.after_apply_final_design_choice = actAfterSetFinalDesignActions.doNothing;
+                    break;
+
+                default:
+                    this.currentConfiguration.after_apply_final_design_choice = actAfterSetFinalDesignActions.noChoice;
+                    break;
+            }
+
         
         
 

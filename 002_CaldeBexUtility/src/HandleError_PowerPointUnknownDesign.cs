@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CaldeBex.Handle_TALRENIA;
 
 namespace CaldeBex.Utility
 {

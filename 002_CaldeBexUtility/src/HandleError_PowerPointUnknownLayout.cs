@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CaldeBex.Code.Utility;
 using System.Collections;
 
 namespace CaldeBex.Utility

@@ -25,16 +25,15 @@ namespace CaldeBex.PowerPoint
                 return;
             }
 
-            // Continue falls through to isNothing, the same value a caller sees if the form is
-            // never confirmed.
+            // "Do nothing" falls through to doNothing.
             if (radioButton_buildExpose.Checked)
-                actionResult = CaldeBex.Utility.actAfterImportStoryActions.buildExpose;
+                actionResult = CaldeBex.Utility.actAfterImportStoryActions.sketchPaper;
             else if (radioButton_exitTool.Checked)
-                actionResult = CaldeBex.Utility.actAfterImportStoryActions.exitTool;
+                actionResult = CaldeBex.Utility.actAfterImportStoryActions.sketchScreen;
             else if (radioButton_openExpose.Checked)
-                actionResult = CaldeBex.Utility.actAfterImportStoryActions.openExpose;
+                actionResult = CaldeBex.Utility.actAfterImportStoryActions.writeNarration;
             else
-                actionResult = CaldeBex.Utility.actAfterImportStoryActions.isNothing;
+                actionResult = CaldeBex.Utility.actAfterImportStoryActions.doNothing;
 
             this.Close();
         }

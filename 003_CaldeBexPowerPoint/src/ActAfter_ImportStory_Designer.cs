@@ -59,7 +59,7 @@ namespace CaldeBex.PowerPoint
             this.radioButton_buildExpose.Size = new System.Drawing.Size(313, 17);
             this.radioButton_buildExpose.TabIndex = 1;
             this.radioButton_buildExpose.TabStop = true;
-            this.radioButton_buildExpose.Text = "JP[プレゼンテーションを作成する](JP)GT[Build a presentation.](GT)";
+            this.radioButton_buildExpose.Text = "Sketch on paper";
             this.radioButton_buildExpose.UseVisualStyleBackColor = true;
             // 
             // radioButton_continue
@@ -69,7 +69,7 @@ namespace CaldeBex.PowerPoint
             this.radioButton_continue.Name = "radioButton_continue";
             this.radioButton_continue.Size = new System.Drawing.Size(215, 17);
             this.radioButton_continue.TabIndex = 4;
-            this.radioButton_continue.Text = "JP[続行](JP)GT[Continue](GT)";
+            this.radioButton_continue.Text = "Do nothing";
             this.radioButton_continue.UseVisualStyleBackColor = true;
             // 
             // label_question
@@ -89,7 +89,7 @@ namespace CaldeBex.PowerPoint
             this.radioButton_exitTool.Name = "radioButton_exitTool";
             this.radioButton_exitTool.Size = new System.Drawing.Size(317, 17);
             this.radioButton_exitTool.TabIndex = 2;
-            this.radioButton_exitTool.Text = "JP[ツールを終了する](JP)GT[Terminate this tool.](GT)";
+            this.radioButton_exitTool.Text = "Sketch on screen";
             this.radioButton_exitTool.UseVisualStyleBackColor = true;
             // 
             // radioButton_openExpose
@@ -99,8 +99,7 @@ namespace CaldeBex.PowerPoint
             this.radioButton_openExpose.Name = "radioButton_openExpose";
             this.radioButton_openExpose.Size = new System.Drawing.Size(296, 17);
             this.radioButton_openExpose.TabIndex = 3;
-            this.radioButton_openExpose.Text = "JP[インポートされたプレゼンテーションを開いて続行する](JP)GT[Open imported presenta" +
-    "tion then continue.](GT)";
+            this.radioButton_openExpose.Text = "Write narration";
             this.radioButton_openExpose.UseVisualStyleBackColor = true;
             // 
             // checkBox_saveChoice

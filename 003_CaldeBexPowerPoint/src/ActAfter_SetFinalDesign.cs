@@ -24,12 +24,12 @@ namespace CaldeBex.PowerPoint
                 return;
             }
 
-            // Any state other than build maps to exitTool, which is safe only because the guard
-            // above requires one of the two.
+            // Any state other than "Edit slide" maps to doNothing, which is safe only because the
+            // guard above requires one of the two.
             if (radioButton_buildExpose.Checked)
-                actionResult = CaldeBex.Utility.actAfterSetFinalDesignActions.buildExpose;
+                actionResult = CaldeBex.Utility.actAfterSetFinalDesignActions.editSlide;
             else
-                actionResult = CaldeBex.Utility.actAfterSetFinalDesignActions.exitTool;
+                actionResult = CaldeBex.Utility.actAfterSetFinalDesignActions.doNothing;
 
             this.Close();
         }

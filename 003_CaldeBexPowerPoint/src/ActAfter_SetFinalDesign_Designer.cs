@@ -57,7 +57,7 @@ namespace CaldeBex.PowerPoint
             this.radioButton_exitTool.Size = new System.Drawing.Size(327, 17);
             this.radioButton_exitTool.TabIndex = 1;
             this.radioButton_exitTool.TabStop = true;
-            this.radioButton_exitTool.Text = "JP[ツールを終了する。](JP)GT[Terminate this tool.](GT)";
+            this.radioButton_exitTool.Text = "Do nothing";
             this.radioButton_exitTool.UseVisualStyleBackColor = true;
             // 
             // radioButton_buildExpose
@@ -67,7 +67,7 @@ namespace CaldeBex.PowerPoint
             this.radioButton_buildExpose.Name = "radioButton_buildExpose";
             this.radioButton_buildExpose.Size = new System.Drawing.Size(215, 17);
             this.radioButton_buildExpose.TabIndex = 4;
-            this.radioButton_buildExpose.Text = "JP[プレゼンテーションを作成する](JP)GT[Build a presentation.](GT)";
+            this.radioButton_buildExpose.Text = "Edit slide";
             this.radioButton_buildExpose.UseVisualStyleBackColor = true;
             // 
             // label_question

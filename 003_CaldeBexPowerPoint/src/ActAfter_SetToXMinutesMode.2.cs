@@ -54,9 +54,9 @@ namespace CaldeBex.PowerPoint
                 }
 
                 if (radioButton_buildExpose.Checked)
-                    actionResult = CaldeBex.Utility.actAfterSetToXMinutesModeActions.buildExpose;
+                    actionResult = CaldeBex.Utility.actAfterSetToXMinutesModeActions.launchShow;
                 else
-                    actionResult = CaldeBex.Utility.actAfterSetToXMinutesModeActions.exitTool;
+                    actionResult = CaldeBex.Utility.actAfterSetToXMinutesModeActions.doNothing;
 
                 this.Close();
             };
@@ -70,8 +70,7 @@ namespace CaldeBex.PowerPoint
             this.radioButton_buildExpose.Size = new System.Drawing.Size(351, 17);
             this.radioButton_buildExpose.TabIndex = 1;
             this.radioButton_buildExpose.TabStop = true;
-            this.radioButton_buildExpose.Text = "JP[プレゼンテーションを作り直して続行する。](JP)GT[Rebuild the presentation then c" +
-    "ontinue.](GT)";
+            this.radioButton_buildExpose.Text = "Launch show";
             this.radioButton_buildExpose.UseVisualStyleBackColor = true;
             // 
             // radioButton_exitTool
@@ -81,7 +80,7 @@ namespace CaldeBex.PowerPoint
             this.radioButton_exitTool.Name = "radioButton_exitTool";
             this.radioButton_exitTool.Size = new System.Drawing.Size(215, 17);
             this.radioButton_exitTool.TabIndex = 2;
-            this.radioButton_exitTool.Text = "JP[ツールを終了する](JP)GT[Terminate this tool.](GT)";
+            this.radioButton_exitTool.Text = "Do nothing";
             this.radioButton_exitTool.UseVisualStyleBackColor = true;
             // 
             // label_question

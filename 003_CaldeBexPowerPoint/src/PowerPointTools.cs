@@ -28,7 +28,7 @@ namespace CaldeBex.PowerPoint
 			checkApplicationNotNull(application);
 
 			//load default configuration
-			ConfigurationUtility configuration = new ConfigurationUtility(ConfiguredApplication.PowerPoint);
+			ConfigurationUtility configuration = new ConfigurationUtility(ConfiguredApplication.PowerPoint2007);
 			configuration.loadConfiguration(configuration.getDefaultConfigurationName());
 
 			//check if the presentation is IXRANO-based
@@ -41,11 +41,11 @@ namespace CaldeBex.PowerPoint
 
 					switch (action)
 					{
-						case HandleErrorUtility.PowerPointDefaultSlidesMismatchActions.cancel:
+						case HandleErrorUtility.PowerPointDefaultSlidesMismatchActions.doNothing:
 							// An empty message marks a user cancellation, so no further error text
 							// is shown.
 							throw new Exception(string.Empty);
-						case HandleErrorUtility.PowerPointDefaultSlidesMismatchActions.changeValueInMemory:
+						case HandleErrorUtility.PowerPointDefaultSlidesMismatchActions.updateConfiguration:
 							// Accepting the current count also saves it, so later imports expect
 							// the same number.
 							configuration.nbDefaultSlides_inDefaultTemplate=application.ActivePresentation.Slides.Count;
@@ -97,7 +97,7 @@ namespace CaldeBex.PowerPoint
 				{
 					//show the error message and remove the new slides depending on the desired action
 					HandleErrorUtility.PowerPointFormattingErrorActions action=HandleErrorUtility.PowerPointFormattingError(e,e.Message==string.Empty);
-					if (action==HandleErrorUtility.PowerPointFormattingErrorActions.done)
+					if (action==HandleErrorUtility.PowerPointFormattingErrorActions.deleteExistingSlides)
 					{
 						int j=1;
 						// New slides are recognised by a SlideID that was not present before the
@@ -130,7 +130,7 @@ namespace CaldeBex.PowerPoint
 			checkApplicationNotNull(application);
 
 			//load default configuration
-			ConfigurationUtility configuration = new ConfigurationUtility(ConfiguredApplication.PowerPoint);
+			ConfigurationUtility configuration = new ConfigurationUtility(ConfiguredApplication.PowerPoint2007);
 			configuration.loadConfiguration(configuration.getDefaultConfigurationName());
 
 			// Shared pattern of the mode loops: i is decremented when a slide must be processed
@@ -207,7 +207,7 @@ namespace CaldeBex.PowerPoint
 			checkApplicationNotNull(application);
 
 			//load default configuration
-			ConfigurationUtility configuration=new ConfigurationUtility(ConfiguredApplication.PowerPoint);
+			ConfigurationUtility configuration=new ConfigurationUtility(ConfiguredApplication.PowerPoint2007);
 			configuration.loadConfiguration(configuration.getDefaultConfigurationName());
 
 			// Five-minute version: the title, act I, call-to-action and key point slides are
@@ -279,7 +279,7 @@ namespace CaldeBex.PowerPoint
 			checkApplicationNotNull(application);
 
 			//load default configuration
-			ConfigurationUtility configuration=new ConfigurationUtility(ConfiguredApplication.PowerPoint);
+			ConfigurationUtility configuration=new ConfigurationUtility(ConfiguredApplication.PowerPoint2007);
 			configuration.loadConfiguration(configuration.getDefaultConfigurationName());
 
 			// Fifteen-minute version: the same as the five-minute version, except that explanation
@@ -352,7 +352,7 @@ namespace CaldeBex.PowerPoint
 			checkApplicationNotNull(application);
 
 			//load default configuration
-			ConfigurationUtility configuration=new ConfigurationUtility(ConfiguredApplication.PowerPoint);
+			ConfigurationUtility configuration=new ConfigurationUtility(ConfiguredApplication.PowerPoint2007);
 			configuration.loadConfiguration(configuration.getDefaultConfigurationName());
 
 			// Forty-five-minute version: every category is shown except the section title slides.
@@ -424,13 +424,13 @@ namespace CaldeBex.PowerPoint
 				return;
 
 			//load default configuration
-			ConfigurationUtility configuration=new ConfigurationUtility(ConfiguredApplication.PowerPoint);
+			ConfigurationUtility configuration=new ConfigurationUtility(ConfiguredApplication.PowerPoint2007);
 			configuration.loadConfiguration(configuration.getDefaultConfigurationName());
 
 			// A saved choice other than ask skips the dialog entirely.
 			CaldeBex.Utility.actAfterImportStoryActions action=configuration.after_import_choice;
 
-			if (action==actAfterImportStoryActions.ask)
+			if (action==actAfterImportStoryActions.noChoice)
 			{
 				//ask the user what to do next
 				ActAfter_ImportStory dialog=new ActAfter_ImportStory();
@@ -461,10 +461,10 @@ namespace CaldeBex.PowerPoint
 				case actAfterImportStoryActions.writeNarration :
 					showWriteNarrationView(application);
 					break;
-				case actAfterImportStoryActions.sketchOnPaper :
+				case actAfterImportStoryActions.sketchPaper :
 					showSketchOnPaperView(application);
 					break;
-				case actAfterImportStoryActions.sketchOnScreen :
+				case actAfterImportStoryActions.sketchScreen :
 					showSketchOnScreenView(application);
 					break;
 				// Any other action, including one not listed here, ends in the slide sorter view.
@@ -484,12 +484,12 @@ namespace CaldeBex.PowerPoint
 				return;
 
 			//load default configuration
-			ConfigurationUtility configuration=new ConfigurationUtility(ConfiguredApplication.PowerPoint);
+			ConfigurationUtility configuration=new ConfigurationUtility(ConfiguredApplication.PowerPoint2007);
 			configuration.loadConfiguration(configuration.getDefaultConfigurationName());
 
 			CaldeBex.Utility.actAfterSetToXMinutesModeActions action=configuration.after_set_to_x_minutes_choice;
 
-			if (action==actAfterSetToXMinutesModeActions.ask)
+			if (action==actAfterSetToXMinutesModeActions.noChoice)
 			{
 				//ask the user what to do next
 				ActAfter_SetToXMinutesMode dialog=new ActAfter_SetToXMinutesMode();
@@ -524,12 +524,12 @@ namespace CaldeBex.PowerPoint
 				return;
 
 			//load default configuration
-			ConfigurationUtility configuration=new ConfigurationUtility(ConfiguredApplication.PowerPoint);
+			ConfigurationUtility configuration=new ConfigurationUtility(ConfiguredApplication.PowerPoint2007);
 			configuration.loadConfiguration(configuration.getDefaultConfigurationName());
 
 			CaldeBex.Utility.actAfterSetFinalDesignActions action=configuration.after_apply_final_design_choice;
 
-			if (action==actAfterSetFinalDesignActions.ask)
+			if (action==actAfterSetFinalDesignActions.noChoice)
 			{
 				//ask the user what to do next
 				ActAfter_SetFinalDesign dialog=new ActAfter_SetFinalDesign();
@@ -546,7 +546,7 @@ namespace CaldeBex.PowerPoint
 
 			switch (action)
 			{
-				case actAfterSetFinalDesignActions.show :
+				case actAfterSetFinalDesignActions.editSlide :
 					showFullSlideView(application);
 					break;
 				default :
@@ -939,7 +939,7 @@ namespace CaldeBex.PowerPoint
 				{
 					// Every configured name equal to the missing one is replaced, so the sketch
 					// and design entries that share a name stay in sync.
-					case CaldeBex.Utility.HandleErrorUtility.PowerPointUnknownDesignActions.exchange:						
+					case CaldeBex.Utility.HandleErrorUtility.PowerPointUnknownDesignActions.changeConfiguration:						
 						bool reloadConfiguration=false;
 						if (configuration.topMaster_designLayoutName==name)
 						{
@@ -986,7 +986,7 @@ namespace CaldeBex.PowerPoint
 						break;
 					// Switching to grouped masters changes how every slide is matched, so the
 					// caller has to restart with the reloaded configuration.
-					case CaldeBex.Utility.HandleErrorUtility.PowerPointUnknownDesignActions.useTopMastersAsLayouts:		
+					case CaldeBex.Utility.HandleErrorUtility.PowerPointUnknownDesignActions.configureForMultipleLayouts:		
 						configuration.mastersGroupedAsLayouts=true;
 						configuration.topMaster_sketchDesignName=newTopMaster_sketchDesignName;
 						configuration.topMaster_designLayoutName=newTopMaster_designLayoutName;
@@ -1043,7 +1043,7 @@ namespace CaldeBex.PowerPoint
 			CaldeBex.Utility.HandleErrorUtility.PowerPointUnknownDesignActions action=CaldeBex.Utility.HandleErrorUtility.PowerPointUnknownDesign(name,ref newName,getAllDesignNames(application),name+" ( "+designName+" )/",configuration.topMaster_sketchDesignName,configuration.topMaster_designLayoutName,ref newTopMaster_sketchDesignName,ref newTopMaster_designLayoutName,(designName==configuration.topMaster_sketchDesignName));
 			switch (action)
 			{
-				case CaldeBex.Utility.HandleErrorUtility.PowerPointUnknownDesignActions.exchange:
+				case CaldeBex.Utility.HandleErrorUtility.PowerPointUnknownDesignActions.changeConfiguration:
 					if (configuration.actI_designLayoutName==name)
 						configuration.actI_designLayoutName=newName;
 					if (configuration.actI_sketchDesignName==name)
@@ -1066,7 +1066,7 @@ namespace CaldeBex.PowerPoint
 						configuration.detail_sketchDesignName=newName;
 					configuration.saveConfiguration(configuration.getDefaultConfigurationName());
 					break;
-				case CaldeBex.Utility.HandleErrorUtility.PowerPointUnknownDesignActions.useTopMastersAsLayouts:
+				case CaldeBex.Utility.HandleErrorUtility.PowerPointUnknownDesignActions.configureForMultipleLayouts:
 					configuration.mastersGroupedAsLayouts=true;
 					configuration.topMaster_sketchDesignName=newTopMaster_sketchDesignName;
 					configuration.topMaster_designLayoutName=newTopMaster_designLayoutName;
@@ -1211,67 +1211,67 @@ namespace CaldeBex.PowerPoint
 				// design name. In grouped mode, it also records the slide's master as the matching
 				// top master. Because the result stays false, the slide is classified again with
 				// the new settings.
-				case HandleErrorUtility.PowerPointUnknownLayoutActions.changeSketchDesign_actI:
+				case HandleErrorUtility.PowerPointUnknownLayoutActions.considerAsActISketch:
 					configuration.actI_sketchDesignName=slideDesignName;
 					if (configuration.mastersGroupedAsLayouts==true)
 						configuration.topMaster_sketchDesignName=getDesignName(application,slideIndex);
 					configuration.saveConfiguration(configuration.getDefaultConfigurationName());
 					break;
-				case HandleErrorUtility.PowerPointUnknownLayoutActions.changeDesign_actI:
+				case HandleErrorUtility.PowerPointUnknownLayoutActions.considerAsActILayout:
 					configuration.actI_designLayoutName=slideDesignName;
 					if (configuration.mastersGroupedAsLayouts==true)
 						configuration.topMaster_designLayoutName=getDesignName(application,slideIndex);
 					configuration.saveConfiguration(configuration.getDefaultConfigurationName());
 					break;
-				case HandleErrorUtility.PowerPointUnknownLayoutActions.changeSketchDesign_CTA:		
+				case HandleErrorUtility.PowerPointUnknownLayoutActions.considerAsCTASketch:		
 					configuration.CTA_sketchDesignName=slideDesignName;
 					if (configuration.mastersGroupedAsLayouts==true)
 						configuration.topMaster_sketchDesignName=getDesignName(application,slideIndex);
 					configuration.saveConfiguration(configuration.getDefaultConfigurationName());
 					break;
-				case HandleErrorUtility.PowerPointUnknownLayoutActions.changeDesign_CTA:	
+				case HandleErrorUtility.PowerPointUnknownLayoutActions.considerAsCTALayout:	
 					configuration.CTA_designLayoutName=slideDesignName;
 					if (configuration.mastersGroupedAsLayouts==true)
 						configuration.topMaster_designLayoutName=getDesignName(application,slideIndex);
 					configuration.saveConfiguration(configuration.getDefaultConfigurationName());
 					break;
-				case HandleErrorUtility.PowerPointUnknownLayoutActions.changeSketchDesign_keyPoint:		
+				case HandleErrorUtility.PowerPointUnknownLayoutActions.considerAsKPSketch:		
 					configuration.keyPoint_sketchDesignName=slideDesignName;
 					if (configuration.mastersGroupedAsLayouts==true)
 						configuration.topMaster_sketchDesignName=getDesignName(application,slideIndex);
 					configuration.saveConfiguration(configuration.getDefaultConfigurationName());
 					break;
-				case HandleErrorUtility.PowerPointUnknownLayoutActions.changeDesign_keyPoint:	
+				case HandleErrorUtility.PowerPointUnknownLayoutActions.considerAsKPLayout:	
 					configuration.keyPoint_designLayoutName=slideDesignName;
 					if (configuration.mastersGroupedAsLayouts==true)
 						configuration.topMaster_designLayoutName=getDesignName(application,slideIndex);
 					configuration.saveConfiguration(configuration.getDefaultConfigurationName());
 					break;
-				case HandleErrorUtility.PowerPointUnknownLayoutActions.changeSketchDesign_explanation:		
+				case HandleErrorUtility.PowerPointUnknownLayoutActions.considerAsExplanationSketch:		
 					configuration.explanation_sketchDesignName=slideDesignName;
 					if (configuration.mastersGroupedAsLayouts==true)
 						configuration.topMaster_sketchDesignName=getDesignName(application,slideIndex);
 					configuration.saveConfiguration(configuration.getDefaultConfigurationName());
 					break;
-				case HandleErrorUtility.PowerPointUnknownLayoutActions.changeDesign_explanation:	
+				case HandleErrorUtility.PowerPointUnknownLayoutActions.considerAsExplanationLayout:	
 					configuration.explanation_designLayoutName=slideDesignName;
 					if (configuration.mastersGroupedAsLayouts==true)
 						configuration.topMaster_designLayoutName=getDesignName(application,slideIndex);
 					configuration.saveConfiguration(configuration.getDefaultConfigurationName());
 					break;
-				case HandleErrorUtility.PowerPointUnknownLayoutActions.changeSketchDesign_detail:		
+				case HandleErrorUtility.PowerPointUnknownLayoutActions.considerAsDetailSketch:		
 					configuration.detail_sketchDesignName=slideDesignName;
 					if (configuration.mastersGroupedAsLayouts==true)
 						configuration.topMaster_sketchDesignName=getDesignName(application,slideIndex);
 					configuration.saveConfiguration(configuration.getDefaultConfigurationName());
 					break;
-				case HandleErrorUtility.PowerPointUnknownLayoutActions.changeDesign_detail:	
+				case HandleErrorUtility.PowerPointUnknownLayoutActions.considerAsDetailLayout:	
 					configuration.detail_designLayoutName=slideDesignName;
 					if (configuration.mastersGroupedAsLayouts==true)
 						configuration.topMaster_designLayoutName=getDesignName(application,slideIndex);
 					configuration.saveConfiguration(configuration.getDefaultConfigurationName());
 					break;
-				case HandleErrorUtility.PowerPointUnknownLayoutActions.useTopMastersAsLayouts:
+				case HandleErrorUtility.PowerPointUnknownLayoutActions.considerAsTopSketch:
 					configuration.mastersGroupedAsLayouts=true;
 					// The names differ in length only when getDesignName built the "name ( master
 					// )/" form for a custom layout. Only then is the master holding that layout
@@ -1304,7 +1304,7 @@ namespace CaldeBex.PowerPoint
 						configuration.topMaster_sketchDesignName=slideDesignName;
 					configuration.saveConfiguration(configuration.getDefaultConfigurationName());
 					break;
-				case HandleErrorUtility.PowerPointUnknownLayoutActions.useTopMastersAsDesignLayouts:
+				case HandleErrorUtility.PowerPointUnknownLayoutActions.considerAsTopDesign:
 					configuration.mastersGroupedAsLayouts=true;
 					if (slideDesignName.Length!=layoutName.Length)
 					{
@@ -1330,7 +1330,7 @@ namespace CaldeBex.PowerPoint
 						configuration.topMaster_designLayoutName=slideDesignName;
 					configuration.saveConfiguration(configuration.getDefaultConfigurationName());
 					break;
-				case HandleErrorUtility.PowerPointUnknownLayoutActions.useAsDesign:
+				case HandleErrorUtility.PowerPointUnknownLayoutActions.applyNewDesign:
 					// The slide counts as a sketch only when the chosen name is a layout of the
 					// configured sketch top master. Otherwise the design masters are used.
 					applyDesignToSlide(slideIndex,newName,isItAnExactlyKnownSketchLayout(application,newName,configuration.topMaster_sketchDesignName,configuration),application,configuration);

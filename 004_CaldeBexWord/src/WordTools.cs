@@ -40,7 +40,7 @@ namespace CaldeBex.Word {
                     if (fs != null) fs.Close();
                     CaldeBex.Utility.HandleErrorUtility.DocumentAlreadyOpenedActions choice = CaldeBex.Utility.HandleErrorUtility.DocumentAlreadyOpened(fileName);
                     switch (choice) {
-                        case CaldeBex.Utility.HandleErrorUtility.DocumentAlreadyOpenedActions.CANCEL:
+                        case CaldeBex.Utility.HandleErrorUtility.DocumentAlreadyOpenedActions.stopImport:
                             throw new Exception(string.Empty);
                         default:
                             res = false;
