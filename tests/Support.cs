@@ -55,7 +55,7 @@ namespace CaldeBex.Tests
             {
                 foreach (string name in names)
                 {
-                    Control control = Find(form, name);
+                    Control control = Find(form, name) ?? throw new InvalidOperationException(form.Text + " has no " + name);
                     if (control is RadioButton)
                         ((RadioButton)control).Checked = true;
                     else if (control is CheckBox)

@@ -693,7 +693,9 @@ namespace CaldeBex.PowerPoint
 			}
 			catch (Exception e)
 			{
-				word.quitApplication(application_word);
+				// No Word was started when the document could not be opened (a cancellation).
+				if (application_word!=null)
+					word.quitApplication(application_word);
 				throw e;
 			}
 			word.quitApplication(application_word);
