@@ -20,20 +20,23 @@ namespace CaldeBex.Tests
         public static List<string> Answers(Action call, params Action<Form>[] answers)
         {
             List<string> seen = new List<string>();
-            HashSet<Form> answered = new HashSet<Form>();
+            Form last = null;
+            List<Form> dialogs = new List<Form>();
             Timer timer = new Timer { Interval = 30 };
             timer.Tick += delegate
             {
-                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !answered.Contains(f));
-                if (form == null)
+                // The top dialog, unless it is the one answered last: a dialog is answered again
+                // when it is back on top after another that its answer opened.
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (form == null || form == last)
                     return;
-                answered.Add(form);
+                last = form;
+                dialogs.Add(form);
                 var text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                 seen.Add(form.Text + (text == null ? string.Empty : ": " + text.GetValue(form)));
-                if (seen.Count <= answers.Length)
-                    answers[seen.Count - 1](form);
-                else
-                    form.Close();
+                // Answered after this tick returns, so that a dialog which the answer opens gets its turn.
+                Action<Form> answer = seen.Count <= answers.Length ? answers[seen.Count - 1] : f => f.Close();
+                form.BeginInvoke((Action)(() => answer(form)));
             };
             timer.Start();
             try
@@ -43,6 +46,10 @@ namespace CaldeBex.Tests
             finally
             {
                 timer.Stop();
+                // Disposed here, the last opened first: Mono's finalizer would reach for their
+                // owners once these are gone.
+                dialogs.Reverse();
+                dialogs.ForEach(f => f.Dispose());
             }
             Assert.True(seen.Count == answers.Length, "dialogs seen: " + string.Join(" | ", seen));
             return seen;
