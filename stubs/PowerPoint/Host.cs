@@ -46,7 +46,6 @@ namespace PowerPointStandIn
         {
             Text = "PowerPoint (stand-in)";
             ClientSize = new Size(900, 560);
-            KeyPreview = true;
             FlowLayoutPanel ribbon = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, Padding = new Padding(4) };
             viewLabel.Dock = DockStyle.Bottom;
             slideList.Dock = DockStyle.Fill;
@@ -177,11 +176,10 @@ namespace PowerPointStandIn
         }
 
         /// <summary>F5: the slide show, from the selected slide.</summary>
-        protected override void OnKeyDown(KeyEventArgs e)
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            base.OnKeyDown(e);
-            if (e.KeyCode != Keys.F5)
-                return;
+            if (keyData != Keys.F5)
+                return base.ProcessCmdKey(ref msg, keyData);
             PowerPoint.Slide start = application.ActiveWindow.SelectedSlide;
             List<string> titles = new List<string>();
             foreach (PowerPoint.Slide slide in application.ActivePresentation.Slides)
@@ -190,6 +188,7 @@ namespace PowerPointStandIn
                     titles.Add(slide.SlideIndex + ". " + title(slide));
             }
             new SlideShow(titles).ShowDialog(this);
+            return true;
         }
     }
 
