@@ -144,12 +144,17 @@ namespace CaldeBex.Tests
             Environment.CurrentDirectory = folder;
         }
 
+        public override void Dispose()
+        {
+            Environment.CurrentDirectory = previousFolder;
+            base.Dispose();
+        }
+
         private string Launched()
         {
             for (int i = 0; i < 100 && !File.Exists(recorded); i++)
                 System.Threading.Thread.Sleep(50);
             System.Threading.Thread.Sleep(50);
-            Environment.CurrentDirectory = previousFolder;
             return File.ReadAllText(recorded).Trim();
         }
 
@@ -182,7 +187,6 @@ namespace CaldeBex.Tests
             User.Answers(() => addIn.button_giveToAFriend_Click(RibbonControl("button_giveToAFriend")), User.Press("Cancel"));
 
             System.Threading.Thread.Sleep(300);
-            Environment.CurrentDirectory = previousFolder;
             Assert.False(File.Exists(recorded));
         }
 
@@ -203,7 +207,6 @@ namespace CaldeBex.Tests
         {
             var seen = User.Answers(() => addIn.button_openWebsite_Click(RibbonControl("button_openWebsite")), User.Press("OK"));
 
-            Environment.CurrentDirectory = previousFolder;
             Assert.StartsWith("IXRANO ToolBox: Message:", seen[0]);
             Assert.EndsWith("[45775033]", seen[0]);
         }

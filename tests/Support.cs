@@ -120,7 +120,7 @@ namespace CaldeBex.Tests
             addIn.getRibbon(ribbon);
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             addIn.OnBeginShutdown(ref custom);
             addIn.OnDisconnection(Extensibility.ext_DisconnectMode.ext_dm_HostShutdown, ref custom);

@@ -427,7 +427,7 @@ namespace CaldeBex.PowerPoint
 			ConfigurationUtility configuration=new ConfigurationUtility(ConfiguredApplication.PowerPoint2007);
 			configuration.loadConfiguration(configuration.getDefaultConfigurationName());
 
-			// A saved choice other than ask skips the dialog entirely.
+			// A saved choice other than noChoice skips the dialog entirely.
 			CaldeBex.Utility.actAfterImportStoryActions action=configuration.after_import_choice;
 
 			if (action==actAfterImportStoryActions.noChoice)
@@ -448,7 +448,7 @@ namespace CaldeBex.PowerPoint
 
 				//set user dialog results
 				action=dialog.actionResult;
-				// Saving the choice stores it in place of ask, so the dialog is not shown again.
+				// Saving the choice stores it in place of noChoice, so the dialog is not shown again.
 				if (dialog.checkBox_saveChoice.Checked)
 				{
 					configuration.after_import_choice=action;
