@@ -14,6 +14,12 @@ namespace CaldeBex.Tests
     {
         private static readonly string[][] story = { new[] { "KP1", "E1", "D1", "X1" }, new[] { "KP2", "E2" } };
 
+        private void ImportStory()
+        {
+            PickStory(story);
+            Import(User.Press("Do nothing", "OK"));
+        }
+
         [Fact]
         public void J2_TheRibbonNamesEveryControlWithItsLabelAndTipAndShowsTheAutomaticMode()
         {
@@ -42,8 +48,7 @@ namespace CaldeBex.Tests
         [Fact]
         public void J4_ApplyFinalDesignGivesEachSketchItsDesignThenRunsTheFollowUp()
         {
-            PickStory(story);
-            Import(User.Press("Do nothing", "OK"));
+            ImportStory();
 
             User.Answers(() => addIn.button_applyFinalDesign_Click(RibbonControl("button_applyFinalDesign")), User.Press("Edit slide", "OK"));
 
@@ -56,8 +61,7 @@ namespace CaldeBex.Tests
         [Fact]
         public void ApplyFinalDesignAsksAboutAnUnknownSlideOutsideAutomaticMode()
         {
-            PickStory(story);
-            Import(User.Press("Do nothing", "OK"));
+            ImportStory();
             AddSlide("Stray");
             Save(c => { c.automaticMode = false; c.after_apply_final_design_choice = actAfterSetFinalDesignActions.doNothing; });
 
@@ -75,8 +79,7 @@ namespace CaldeBex.Tests
         public void J5_J6_J7_MinutesShowEachCategoryOfItsVersionAndHideSectionsAndUnknownSlides(string handler, string shown)
         {
             AddSlide("ACT I");
-            PickStory(story);
-            Import(User.Press("Do nothing", "OK"));
+            ImportStory();
             AddSlide("Stray");
 
             User.Answers(() => addIn.GetType().GetMethod(handler).Invoke(addIn, new object[] { RibbonControl(handler) }), User.Press("Do nothing", "OK"));
@@ -88,8 +91,7 @@ namespace CaldeBex.Tests
         [Fact]
         public void MinutesAskAboutAnUnknownSlideOutsideAutomaticModeAndLaunchTheSavedShow()
         {
-            PickStory(story);
-            Import(User.Press("Do nothing", "OK"));
+            ImportStory();
             AddSlide("Stray");
             application.ActivePresentation.Slides[3].Select();
             Save(c => { c.automaticMode = false; c.after_set_to_x_minutes_choice = actAfterSetToXMinutesModeActions.launchShow; });

@@ -155,18 +155,13 @@ namespace Microsoft.Office.Interop.PowerPoint
         }
     }
 
-    public class Designs : IEnumerable
+    public class Designs
     {
         private readonly List<Design> list = new List<Design>();
 
         public int Count { get { return list.Count; } }
 
         public Design this[int Index] { get { return list[Index - 1]; } }
-
-        public IEnumerator GetEnumerator()
-        {
-            return list.GetEnumerator();
-        }
 
         /// <summary>A new design's master holds a title and a body placeholder and a few layouts.</summary>
         public Design Add(string designName, int Index)
@@ -217,7 +212,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         }
     }
 
-    public class CustomLayouts : IEnumerable
+    public class CustomLayouts
     {
         internal readonly List<CustomLayout> list = new List<CustomLayout>();
         private readonly Design design;
@@ -230,11 +225,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         public int Count { get { return list.Count; } }
 
         public CustomLayout this[int Index] { get { return list[Index - 1]; } }
-
-        public IEnumerator GetEnumerator()
-        {
-            return list.GetEnumerator();
-        }
 
         /// <summary>A new layout holds a title placeholder.</summary>
         public CustomLayout Add(int Index)
@@ -278,8 +268,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     public class Shapes : IEnumerable
     {
         internal readonly List<Shape> list = new List<Shape>();
-
-        public int Count { get { return list.Count; } }
 
         public Placeholders Placeholders { get { return new Placeholders(list.FindAll(s => s.Type == MsoShapeType.msoPlaceholder)); } }
 
