@@ -13,7 +13,7 @@ namespace CaldeBex.Tests
             new[] { "KP1", "E1", "D1", "X1" },
             new[] { null, null, "D2" },
             new[] { null, "E2" },
-            new[] { "KP2", "E3" }
+            new[] { "KP2?", "E3" }
         };
 
         [Fact]
@@ -23,7 +23,7 @@ namespace CaldeBex.Tests
 
             Import(User.Press("Write narration", "checkBox_saveChoice", "OK"));
 
-            Assert.Equal(new[] { "My Story", "At the office", "A manager", "Lost", "Found", "Act now", "KP1", "E1", "D1", "X1", "D2", "E2", "KP2", "E3" }, Titles());
+            Assert.Equal(new[] { "My Story", "At the office", "A manager", "Lost", "Found", "Act now", "KP1", "E1", "D1", "X1", "D2", "E2", "KP2?", "E3" }, Titles());
             Assert.Equal(PP.PpSlideLayout.ppLayoutTitle, application.ActivePresentation.Slides[1].Layout);
             Assert.Equal(new[] { "ACT I Sketch", "ACT I Sketch", "ACT I Sketch", "ACT I Sketch", "ACT I Sketch", "CTA Sketch", "Key Point Sketch", "Explanation Sketch", "Detail Sketch", "Detail Sketch", "Detail Sketch", "Explanation Sketch", "Key Point Sketch", "Explanation Sketch" },
                 Layouts().Select(l => l.Replace("IXRANO Sketches/", string.Empty)));

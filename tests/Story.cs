@@ -21,7 +21,6 @@ namespace CaldeBex.Tests
                 new[] { "ACT II" }, new[] { "Key point", "Explanation", "Detail", "Extra detail" }
             };
             rows.AddRange(keyPointRows);
-            rows.Add(new[] { "End of the story" });
             using (WordprocessingDocument document = WordprocessingDocument.Create(path, WordprocessingDocumentType.Document))
             {
                 Table table = new Table();

@@ -123,6 +123,7 @@ namespace CaldeBex.Utility
             EditPowerPointConfiguration dialog = new EditPowerPointConfiguration(this, canMastersBeGroupedAsLayouts, designs);
             dialog.FormClosed += onClosed;
             dialog.ShowDialog();
+            dialog.Dispose();
         }
 
         private string getPath(string name)

@@ -107,7 +107,7 @@ namespace CaldeBex.Utility
             // characters and triggers the rewrite.
             int linePos = dialog.label_error.Text.IndexOf('\n');
             if (linePos > 90)
-                dialog.label_error.Text = dialog.label_error.Text.Replace("design:", "design:\nHeads Up, ");
+                dialog.label_error.Text = dialog.label_error.Text.Replace("design before:", "design before:\nHeads Up, ");
 
             // Multiple layouts need both new top names; if either ref is null, the list is filled
             // with no top design preselected.
@@ -143,6 +143,7 @@ namespace CaldeBex.Utility
             if (newTopFinalDesignName != null)
                 newTopFinalDesignName = dialog.comboBox_newTopFinalDesign.Text;
             newDesignName = dialog.comboBox_newDesignName.Text;
+            dialog.Dispose();
 
             return dialog.actionResult;
         }
@@ -196,7 +197,7 @@ namespace CaldeBex.Utility
             // unknown-design message.
             int linePos = dialog.label_error.Text.IndexOf('\n');
             if (linePos > 98)
-                dialog.label_error.Text = dialog.label_error.Text.Replace("design).", "design).\nHeads Up, ");
+                dialog.label_error.Text = dialog.label_error.Text.Replace("design before:", "design before:\nHeads Up, ");
             // Either null disables the top options. When both are non-empty, both are loaded, the
             // final design with the second flag set. A non-empty value paired with an empty one
             // falls back to the plain list with the top options still enabled.
@@ -222,6 +223,7 @@ namespace CaldeBex.Utility
             dialog.ShowDialog();
 
             newDesignName = dialog.comboBox_newDesignName.Text;
+            dialog.Dispose();
 
             return dialog.actionResult;
         }
@@ -242,6 +244,7 @@ namespace CaldeBex.Utility
                             ", which is incompatible with Anyplan.";
 
             dialog.ShowDialog();
+            dialog.Dispose();
 
             return dialog.actionResult;
         }
@@ -272,6 +275,7 @@ namespace CaldeBex.Utility
                                           "and start again the Anyplan run.";
             }
             dialog.ShowDialog();
+            dialog.Dispose();
 
             return dialog.actionResult;
         }
@@ -300,10 +304,11 @@ namespace CaldeBex.Utility
             // message above.
             int linePos = dialog.label_question.Text.IndexOf('\n');
             if (linePos > 86)
-                dialog.label_question.Text = dialog.label_question.Text.Replace("  It will", ".\nHeads Up," +
+                dialog.label_question.Text = dialog.label_question.Text.Replace("  It will", "\nHeads Up," +
 					" It will");
 
             dialog.ShowDialog();
+            dialog.Dispose();
 
             return dialog.actionResult;
         }

@@ -454,6 +454,7 @@ namespace CaldeBex.PowerPoint
 					configuration.after_import_choice=action;
 					configuration.saveConfiguration(configuration.getDefaultConfigurationName());
 				}
+				dialog.Dispose();
 			}
 
 			switch (action)
@@ -503,6 +504,7 @@ namespace CaldeBex.PowerPoint
 					configuration.after_set_to_x_minutes_choice=action;
 					configuration.saveConfiguration(configuration.getDefaultConfigurationName());
 				}
+				dialog.Dispose();
 			}
 
 			switch (action)
@@ -542,6 +544,7 @@ namespace CaldeBex.PowerPoint
 					configuration.after_apply_final_design_choice=action;
 					configuration.saveConfiguration(configuration.getDefaultConfigurationName());
 				}
+				dialog.Dispose();
 			}
 
 			switch (action)
@@ -1593,9 +1596,9 @@ namespace CaldeBex.PowerPoint
 		}
 
 		/// <summary>
-		/// Retry loop: an exception with a non-empty message, such as "restart" after the
-		/// configuration was changed, causes another attempt with the reloaded names. An empty
-		/// message means the user cancelled, so it is rethrown and ends the whole operation.
+		/// Retry loop: the "restart" exception, thrown after the configuration was changed, causes
+		/// another attempt with the reloaded names. Any other exception, such as the empty message of
+		/// a cancellation, is rethrown and ends the whole operation.
 		/// </summary>
 		private void applyDesignToSlide(Microsoft.Office.Interop.PowerPoint.Slide slide,string designName,bool topParentIsMasterLayouts,Microsoft.Office.Interop.PowerPoint.Application application,ConfigurationUtility configuration)
 		{
@@ -1634,7 +1637,7 @@ namespace CaldeBex.PowerPoint
 				}
 				catch (Exception e)
 				{
-					if (e.Message.Length>0)
+					if (e.Message=="restart")
 					{
 						//start a new attempt
 						anotherAttemptIsNeeded=true;

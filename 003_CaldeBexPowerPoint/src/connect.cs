@@ -419,16 +419,18 @@ namespace CaldeBex.PowerPoint
 		{
 			try
 			{
-				GiveToAFriend form = new GiveToAFriend();
-				DialogResult res = form.ShowDialog();
-				// The dialog result is ignored and doGive alone decides. It is set only by the
-				// form's two buttons, so closing the dialog any other way leaves it false.
-				if(form.doGive)
+				using (GiveToAFriend form = new GiveToAFriend())
 				{
-					// Both addresses go through Uri.EscapeDataString before being joined into the
-					// argument, so characters such as '&', '?' or spaces in the typed text cannot
-					// break that string's structure.
-					System.Diagnostics.Process.Start(StringResources.GetString(45776841), StringResources.GetString(45776700)+Uri.EscapeDataString(form.textBox_senderEmail.Text)+StringResources.GetString(45776757)+Uri.EscapeDataString(form.textBox_recipientEmails.Text)+StringResources.GetString(45776751));
+					DialogResult res = form.ShowDialog();
+					// The dialog result is ignored and doGive alone decides. It is set only by the
+					// form's two buttons, so closing the dialog any other way leaves it false.
+					if(form.doGive)
+					{
+						// Both addresses go through Uri.EscapeDataString before being joined into the
+						// argument, so characters such as '&', '?' or spaces in the typed text cannot
+						// break that string's structure.
+						System.Diagnostics.Process.Start(StringResources.GetString(45776841), StringResources.GetString(45776700)+Uri.EscapeDataString(form.textBox_senderEmail.Text)+StringResources.GetString(45776757)+Uri.EscapeDataString(form.textBox_recipientEmails.Text)+StringResources.GetString(45776751));
+					}
 				}
 			}
 			catch (System.Exception exc)

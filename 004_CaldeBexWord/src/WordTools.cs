@@ -36,7 +36,7 @@ namespace CaldeBex.Word {
                     fs = System.IO.File.Open(fileName, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None);
                     fs.Close();
                     res = true;
-                } catch {
+                } catch (System.IO.IOException e) when (!(e is System.IO.FileNotFoundException || e is System.IO.DirectoryNotFoundException)) {
                     if (fs != null) fs.Close();
                     CaldeBex.Utility.HandleErrorUtility.DocumentAlreadyOpenedActions choice = CaldeBex.Utility.HandleErrorUtility.DocumentAlreadyOpened(fileName);
                     switch (choice) {
@@ -55,7 +55,7 @@ namespace CaldeBex.Word {
             object isreadonly = true;
             object isvisable = false;
             Object myfile = fileName;
-            appCls.Documents.Open(ref myfile, ref nullobject, ref isreadonly, ref isvisable, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject);
+            appCls.Documents.Open(ref myfile, ref nullobject, ref isreadonly, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref isvisable, ref nullobject, ref nullobject, ref nullobject, ref nullobject);
             Word.Document doc = appCls.ActiveDocument;
             return doc;
         }
@@ -117,7 +117,7 @@ namespace CaldeBex.Word {
                 explanationsIdx = -1,
                 detailsIdx = -1,
                 extraDetailsIdx = -1;
-            for (int row = 9; row < active_table.Rows.Count; row ++ ) {
+            for (int row = 9; row <= active_table.Rows.Count; row ++ ) {
 
                 string cellText;
 
@@ -175,7 +175,7 @@ namespace CaldeBex.Word {
         /// </summary>
         private string cleanString(string str) {
             string res;
-            res = str.Replace("?", string.Empty);
+            res = str.Replace("\a", string.Empty);
             res = res.Replace("\r", string.Empty);
             res = res.Replace("\n", string.Empty);
             res = res.Replace("\t", string.Empty);

@@ -95,7 +95,10 @@ namespace Microsoft.Office.Interop.Word
 
     public class Table
     {
-        /// <summary>Per row, its cells' texts; null for a cell that a vertical merge carries on.</summary>
+        /// <summary>
+        /// Per row, its cells' texts, each ending as Word's with the end-of-cell mark ("\r\a"); null
+        /// for a cell that a vertical merge carries on.
+        /// </summary>
         private readonly List<List<string>> cells = new List<List<string>>();
         public readonly Rows Rows = new Rows();
 
@@ -108,7 +111,7 @@ namespace Microsoft.Office.Interop.Word
                 {
                     W.VerticalMerge merge = cell.TableCellProperties == null ? null : cell.TableCellProperties.VerticalMerge;
                     bool continued = merge != null && (merge.Val == null || merge.Val.Value != W.MergedCellValues.Restart);
-                    texts.Add(continued ? null : string.Join("\r", cell.Elements<W.Paragraph>().Select(p => p.InnerText)) + "\r");
+                    texts.Add(continued ? null : string.Join("\r", cell.Elements<W.Paragraph>().Select(p => p.InnerText)) + "\r\a");
                 }
                 cells.Add(texts);
             }
