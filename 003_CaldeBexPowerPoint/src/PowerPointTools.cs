@@ -696,7 +696,8 @@ namespace CaldeBex.PowerPoint
 			}
 			catch (Exception e)
 			{
-				// No Word was started when the document could not be opened (a cancellation).
+				// No Word was started when the document could not be opened (a cancellation or a file
+				// error).
 				if (application_word!=null)
 					word.quitApplication(application_word);
 				throw e;
