@@ -19,18 +19,18 @@ namespace CaldeBex.PowerPoint
         {
             // A radio button is checked by default in the designer, so this guard only triggers if
             // no option is checked.
-            if (!(radioButton_openExpose.Checked || radioButton_buildExpose.Checked || radioButton_continue.Checked || radioButton_exitTool.Checked))
+            if (!(radioButton_writeNarration.Checked || radioButton_sketchPaper.Checked || radioButton_doNothing.Checked || radioButton_sketchScreen.Checked))
             {
                 System.Windows.Forms.MessageBox.Show(Res.TwNo01, Res.TwNo02);
                 return;
             }
 
             // "Do nothing" falls through to doNothing.
-            if (radioButton_buildExpose.Checked)
+            if (radioButton_sketchPaper.Checked)
                 actionResult = CaldeBex.Utility.actAfterImportStoryActions.sketchPaper;
-            else if (radioButton_exitTool.Checked)
+            else if (radioButton_sketchScreen.Checked)
                 actionResult = CaldeBex.Utility.actAfterImportStoryActions.sketchScreen;
-            else if (radioButton_openExpose.Checked)
+            else if (radioButton_writeNarration.Checked)
                 actionResult = CaldeBex.Utility.actAfterImportStoryActions.writeNarration;
             else
                 actionResult = CaldeBex.Utility.actAfterImportStoryActions.doNothing;

@@ -32,11 +32,11 @@ namespace CaldeBex.PowerPoint
         private void InitializeComponent()
         {
             this.button_OK = new System.Windows.Forms.Button();
-            this.radioButton_buildExpose = new System.Windows.Forms.RadioButton();
-            this.radioButton_continue = new System.Windows.Forms.RadioButton();
+            this.radioButton_sketchPaper = new System.Windows.Forms.RadioButton();
+            this.radioButton_doNothing = new System.Windows.Forms.RadioButton();
             this.label_question = new System.Windows.Forms.Label();
-            this.radioButton_exitTool = new System.Windows.Forms.RadioButton();
-            this.radioButton_openExpose = new System.Windows.Forms.RadioButton();
+            this.radioButton_sketchScreen = new System.Windows.Forms.RadioButton();
+            this.radioButton_writeNarration = new System.Windows.Forms.RadioButton();
             this.checkBox_saveChoice = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
             // 
@@ -50,27 +50,27 @@ namespace CaldeBex.PowerPoint
             this.button_OK.UseVisualStyleBackColor = true;
             this.button_OK.Click += new System.EventHandler(this.button_OK_Click);
             // 
-            // radioButton_buildExpose
+            // radioButton_sketchPaper
             // 
-            this.radioButton_buildExpose.AutoSize = true;
-            this.radioButton_buildExpose.Checked = true;
-            this.radioButton_buildExpose.Location = new System.Drawing.Point(28, 69);
-            this.radioButton_buildExpose.Name = "radioButton_buildExpose";
-            this.radioButton_buildExpose.Size = new System.Drawing.Size(313, 17);
-            this.radioButton_buildExpose.TabIndex = 1;
-            this.radioButton_buildExpose.TabStop = true;
-            this.radioButton_buildExpose.Text = "Sketch on paper";
-            this.radioButton_buildExpose.UseVisualStyleBackColor = true;
+            this.radioButton_sketchPaper.AutoSize = true;
+            this.radioButton_sketchPaper.Checked = true;
+            this.radioButton_sketchPaper.Location = new System.Drawing.Point(28, 69);
+            this.radioButton_sketchPaper.Name = "radioButton_sketchPaper";
+            this.radioButton_sketchPaper.Size = new System.Drawing.Size(313, 17);
+            this.radioButton_sketchPaper.TabIndex = 1;
+            this.radioButton_sketchPaper.TabStop = true;
+            this.radioButton_sketchPaper.Text = "Sketch on paper";
+            this.radioButton_sketchPaper.UseVisualStyleBackColor = true;
             // 
-            // radioButton_continue
+            // radioButton_doNothing
             // 
-            this.radioButton_continue.AutoSize = true;
-            this.radioButton_continue.Location = new System.Drawing.Point(28, 137);
-            this.radioButton_continue.Name = "radioButton_continue";
-            this.radioButton_continue.Size = new System.Drawing.Size(215, 17);
-            this.radioButton_continue.TabIndex = 4;
-            this.radioButton_continue.Text = "Do nothing";
-            this.radioButton_continue.UseVisualStyleBackColor = true;
+            this.radioButton_doNothing.AutoSize = true;
+            this.radioButton_doNothing.Location = new System.Drawing.Point(28, 137);
+            this.radioButton_doNothing.Name = "radioButton_doNothing";
+            this.radioButton_doNothing.Size = new System.Drawing.Size(215, 17);
+            this.radioButton_doNothing.TabIndex = 4;
+            this.radioButton_doNothing.Text = "Do nothing";
+            this.radioButton_doNothing.UseVisualStyleBackColor = true;
             // 
             // label_question
             // 
@@ -82,25 +82,25 @@ namespace CaldeBex.PowerPoint
             this.label_question.Text = "JP[インポートが完了しました。\r\n]JP[次の処理をお選びください。](JP)GT[The import completed.<br/\r\n>Please sele" +
     "ct what to do next.](GT)";
             // 
-            // radioButton_exitTool
+            // radioButton_sketchScreen
             // 
-            this.radioButton_exitTool.AutoSize = true;
-            this.radioButton_exitTool.Location = new System.Drawing.Point(28, 91);
-            this.radioButton_exitTool.Name = "radioButton_exitTool";
-            this.radioButton_exitTool.Size = new System.Drawing.Size(317, 17);
-            this.radioButton_exitTool.TabIndex = 2;
-            this.radioButton_exitTool.Text = "Sketch on screen";
-            this.radioButton_exitTool.UseVisualStyleBackColor = true;
+            this.radioButton_sketchScreen.AutoSize = true;
+            this.radioButton_sketchScreen.Location = new System.Drawing.Point(28, 91);
+            this.radioButton_sketchScreen.Name = "radioButton_sketchScreen";
+            this.radioButton_sketchScreen.Size = new System.Drawing.Size(317, 17);
+            this.radioButton_sketchScreen.TabIndex = 2;
+            this.radioButton_sketchScreen.Text = "Sketch on screen";
+            this.radioButton_sketchScreen.UseVisualStyleBackColor = true;
             // 
-            // radioButton_openExpose
+            // radioButton_writeNarration
             // 
-            this.radioButton_openExpose.AutoSize = true;
-            this.radioButton_openExpose.Location = new System.Drawing.Point(28, 114);
-            this.radioButton_openExpose.Name = "radioButton_openExpose";
-            this.radioButton_openExpose.Size = new System.Drawing.Size(296, 17);
-            this.radioButton_openExpose.TabIndex = 3;
-            this.radioButton_openExpose.Text = "Write narration";
-            this.radioButton_openExpose.UseVisualStyleBackColor = true;
+            this.radioButton_writeNarration.AutoSize = true;
+            this.radioButton_writeNarration.Location = new System.Drawing.Point(28, 114);
+            this.radioButton_writeNarration.Name = "radioButton_writeNarration";
+            this.radioButton_writeNarration.Size = new System.Drawing.Size(296, 17);
+            this.radioButton_writeNarration.TabIndex = 3;
+            this.radioButton_writeNarration.Text = "Write narration";
+            this.radioButton_writeNarration.UseVisualStyleBackColor = true;
             // 
             // checkBox_saveChoice
             // 
@@ -122,11 +122,11 @@ namespace CaldeBex.PowerPoint
             this.ClientSize = new System.Drawing.Size(389, 267);
             this.ControlBox = false;
             this.Controls.Add(this.checkBox_saveChoice);
-            this.Controls.Add(this.radioButton_openExpose);
-            this.Controls.Add(this.radioButton_exitTool);
+            this.Controls.Add(this.radioButton_writeNarration);
+            this.Controls.Add(this.radioButton_sketchScreen);
             this.Controls.Add(this.label_question);
-            this.Controls.Add(this.radioButton_continue);
-            this.Controls.Add(this.radioButton_buildExpose);
+            this.Controls.Add(this.radioButton_doNothing);
+            this.Controls.Add(this.radioButton_sketchPaper);
             this.Controls.Add(this.button_OK);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximumSize = new System.Drawing.Size(395, 293);
@@ -146,14 +146,14 @@ namespace CaldeBex.PowerPoint
         /// Private controls: callers see the choice only through actionResult.
         /// </summary>
         private System.Windows.Forms.Button button_OK;
-        private System.Windows.Forms.RadioButton radioButton_buildExpose;
-        private System.Windows.Forms.RadioButton radioButton_continue;
+        private System.Windows.Forms.RadioButton radioButton_sketchPaper;
+        private System.Windows.Forms.RadioButton radioButton_doNothing;
         /// <summary>
         /// Public so the caller can replace the question text before showing the dialog.
         /// </summary>
         public System.Windows.Forms.Label label_question;
-        private System.Windows.Forms.RadioButton radioButton_exitTool;
-        private System.Windows.Forms.RadioButton radioButton_openExpose;
+        private System.Windows.Forms.RadioButton radioButton_sketchScreen;
+        private System.Windows.Forms.RadioButton radioButton_writeNarration;
         /// <summary>
         /// Public so the caller can read whether to remember the choice; this form does not persist
         /// it.

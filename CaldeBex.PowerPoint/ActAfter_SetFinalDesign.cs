@@ -18,7 +18,7 @@ namespace CaldeBex.PowerPoint
 
         private void button_OK_Click(object sender, EventArgs e)
         {
-            if (!radioButton_buildExpose.Checked && !radioButton_exitTool.Checked)
+            if (!radioButton_editSlide.Checked && !radioButton_doNothing.Checked)
             {
                 DialogResult res = System.Windows.Forms.MessageBox.Show(Res.TwNo01, Res.TwNo02);
                 return;
@@ -26,7 +26,7 @@ namespace CaldeBex.PowerPoint
 
             // Any state other than "Edit slide" maps to doNothing, which is safe only because the
             // guard above requires one of the two.
-            if (radioButton_buildExpose.Checked)
+            if (radioButton_editSlide.Checked)
                 actionResult = CaldeBex.Utility.actAfterSetFinalDesignActions.editSlide;
             else
                 actionResult = CaldeBex.Utility.actAfterSetFinalDesignActions.doNothing;

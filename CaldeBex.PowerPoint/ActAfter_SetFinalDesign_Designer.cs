@@ -32,8 +32,8 @@ namespace CaldeBex.PowerPoint
         private void InitializeComponent()
         {
             this.button_OK = new System.Windows.Forms.Button();
-            this.radioButton_exitTool = new System.Windows.Forms.RadioButton();
-            this.radioButton_buildExpose = new System.Windows.Forms.RadioButton();
+            this.radioButton_doNothing = new System.Windows.Forms.RadioButton();
+            this.radioButton_editSlide = new System.Windows.Forms.RadioButton();
             this.label_question = new System.Windows.Forms.Label();
             this.checkBox_saveChoice = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
@@ -48,27 +48,27 @@ namespace CaldeBex.PowerPoint
             this.button_OK.UseVisualStyleBackColor = true;
             this.button_OK.Click += new System.EventHandler(this.button_OK_Click);
             // 
-            // radioButton_exitTool
+            // radioButton_doNothing
             // 
-            this.radioButton_exitTool.AutoSize = true;
-            this.radioButton_exitTool.Checked = true;
-            this.radioButton_exitTool.Location = new System.Drawing.Point(28, 69);
-            this.radioButton_exitTool.Name = "radioButton_exitTool";
-            this.radioButton_exitTool.Size = new System.Drawing.Size(327, 17);
-            this.radioButton_exitTool.TabIndex = 1;
-            this.radioButton_exitTool.TabStop = true;
-            this.radioButton_exitTool.Text = "Do nothing";
-            this.radioButton_exitTool.UseVisualStyleBackColor = true;
+            this.radioButton_doNothing.AutoSize = true;
+            this.radioButton_doNothing.Checked = true;
+            this.radioButton_doNothing.Location = new System.Drawing.Point(28, 69);
+            this.radioButton_doNothing.Name = "radioButton_doNothing";
+            this.radioButton_doNothing.Size = new System.Drawing.Size(327, 17);
+            this.radioButton_doNothing.TabIndex = 1;
+            this.radioButton_doNothing.TabStop = true;
+            this.radioButton_doNothing.Text = "Do nothing";
+            this.radioButton_doNothing.UseVisualStyleBackColor = true;
             // 
-            // radioButton_buildExpose
+            // radioButton_editSlide
             // 
-            this.radioButton_buildExpose.AutoSize = true;
-            this.radioButton_buildExpose.Location = new System.Drawing.Point(28, 92);
-            this.radioButton_buildExpose.Name = "radioButton_buildExpose";
-            this.radioButton_buildExpose.Size = new System.Drawing.Size(215, 17);
-            this.radioButton_buildExpose.TabIndex = 4;
-            this.radioButton_buildExpose.Text = "Edit slide";
-            this.radioButton_buildExpose.UseVisualStyleBackColor = true;
+            this.radioButton_editSlide.AutoSize = true;
+            this.radioButton_editSlide.Location = new System.Drawing.Point(28, 92);
+            this.radioButton_editSlide.Name = "radioButton_editSlide";
+            this.radioButton_editSlide.Size = new System.Drawing.Size(215, 17);
+            this.radioButton_editSlide.TabIndex = 4;
+            this.radioButton_editSlide.Text = "Edit slide";
+            this.radioButton_editSlide.UseVisualStyleBackColor = true;
             // 
             // label_question
             // 
@@ -102,8 +102,8 @@ namespace CaldeBex.PowerPoint
             this.ControlBox = false;
             this.Controls.Add(this.checkBox_saveChoice);
             this.Controls.Add(this.label_question);
-            this.Controls.Add(this.radioButton_buildExpose);
-            this.Controls.Add(this.radioButton_exitTool);
+            this.Controls.Add(this.radioButton_editSlide);
+            this.Controls.Add(this.radioButton_doNothing);
             this.Controls.Add(this.button_OK);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximumSize = new System.Drawing.Size(412, 248);
@@ -123,9 +123,9 @@ namespace CaldeBex.PowerPoint
         /// The exit option is the default here, unlike the other two dialogs.
         /// </summary>
         private System.Windows.Forms.Button button_OK;
-        private System.Windows.Forms.RadioButton radioButton_buildExpose;
+        private System.Windows.Forms.RadioButton radioButton_editSlide;
         public System.Windows.Forms.Label label_question;
-        private System.Windows.Forms.RadioButton radioButton_exitTool;
+        private System.Windows.Forms.RadioButton radioButton_doNothing;
         /// <summary>
         /// Public so the caller can read it after closing and decide whether to store the choice.
         /// </summary>

@@ -32,8 +32,8 @@ namespace CaldeBex.PowerPoint
         private void InitializeComponent()
         {
             this.button_OK = new System.Windows.Forms.Button();
-            this.radioButton_buildExpose = new System.Windows.Forms.RadioButton();
-            this.radioButton_exitTool = new System.Windows.Forms.RadioButton();
+            this.radioButton_launchShow = new System.Windows.Forms.RadioButton();
+            this.radioButton_doNothing = new System.Windows.Forms.RadioButton();
             this.label_question = new System.Windows.Forms.Label();
             this.checkBox_saveChoice = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
@@ -47,13 +47,13 @@ namespace CaldeBex.PowerPoint
             this.button_OK.Text = "OK";
             this.button_OK.UseVisualStyleBackColor = true;
             this.button_OK.Click += delegate(object sender, EventArgs e) {
-                if (!radioButton_buildExpose.Checked && !radioButton_exitTool.Checked)
+                if (!radioButton_launchShow.Checked && !radioButton_doNothing.Checked)
                 {
                     System.Windows.Forms.DialogResult res = System.Windows.Forms.MessageBox.Show(Res.TwNo01, Res.TwNo02);
                     return;
                 }
 
-                if (radioButton_buildExpose.Checked)
+                if (radioButton_launchShow.Checked)
                     actionResult = CaldeBex.Utility.actAfterSetToXMinutesModeActions.launchShow;
                 else
                     actionResult = CaldeBex.Utility.actAfterSetToXMinutesModeActions.doNothing;
@@ -61,27 +61,27 @@ namespace CaldeBex.PowerPoint
                 this.Close();
             };
             // 
-            // radioButton_buildExpose
+            // radioButton_launchShow
             // 
-            this.radioButton_buildExpose.AutoSize = true;
-            this.radioButton_buildExpose.Checked = true;
-            this.radioButton_buildExpose.Location = new System.Drawing.Point(28, 69);
-            this.radioButton_buildExpose.Name = "radioButton_buildExpose";
-            this.radioButton_buildExpose.Size = new System.Drawing.Size(351, 17);
-            this.radioButton_buildExpose.TabIndex = 1;
-            this.radioButton_buildExpose.TabStop = true;
-            this.radioButton_buildExpose.Text = "Launch show";
-            this.radioButton_buildExpose.UseVisualStyleBackColor = true;
+            this.radioButton_launchShow.AutoSize = true;
+            this.radioButton_launchShow.Checked = true;
+            this.radioButton_launchShow.Location = new System.Drawing.Point(28, 69);
+            this.radioButton_launchShow.Name = "radioButton_launchShow";
+            this.radioButton_launchShow.Size = new System.Drawing.Size(351, 17);
+            this.radioButton_launchShow.TabIndex = 1;
+            this.radioButton_launchShow.TabStop = true;
+            this.radioButton_launchShow.Text = "Launch show";
+            this.radioButton_launchShow.UseVisualStyleBackColor = true;
             // 
-            // radioButton_exitTool
+            // radioButton_doNothing
             // 
-            this.radioButton_exitTool.AutoSize = true;
-            this.radioButton_exitTool.Location = new System.Drawing.Point(28, 92);
-            this.radioButton_exitTool.Name = "radioButton_exitTool";
-            this.radioButton_exitTool.Size = new System.Drawing.Size(215, 17);
-            this.radioButton_exitTool.TabIndex = 2;
-            this.radioButton_exitTool.Text = "Do nothing";
-            this.radioButton_exitTool.UseVisualStyleBackColor = true;
+            this.radioButton_doNothing.AutoSize = true;
+            this.radioButton_doNothing.Location = new System.Drawing.Point(28, 92);
+            this.radioButton_doNothing.Name = "radioButton_doNothing";
+            this.radioButton_doNothing.Size = new System.Drawing.Size(215, 17);
+            this.radioButton_doNothing.TabIndex = 2;
+            this.radioButton_doNothing.Text = "Do nothing";
+            this.radioButton_doNothing.UseVisualStyleBackColor = true;
             // 
             // label_question
             // 
@@ -114,8 +114,8 @@ namespace CaldeBex.PowerPoint
             this.ControlBox = false;
             this.Controls.Add(this.checkBox_saveChoice);
             this.Controls.Add(this.label_question);
-            this.Controls.Add(this.radioButton_exitTool);
-            this.Controls.Add(this.radioButton_buildExpose);
+            this.Controls.Add(this.radioButton_doNothing);
+            this.Controls.Add(this.radioButton_launchShow);
             this.Controls.Add(this.button_OK);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximumSize = new System.Drawing.Size(405, 247);
@@ -136,9 +136,9 @@ namespace CaldeBex.PowerPoint
         /// in the designer may discard it.
         /// </summary>
         private System.Windows.Forms.Button button_OK;
-        private System.Windows.Forms.RadioButton radioButton_buildExpose;
+        private System.Windows.Forms.RadioButton radioButton_launchShow;
         public System.Windows.Forms.Label label_question;
-        private System.Windows.Forms.RadioButton radioButton_exitTool;
+        private System.Windows.Forms.RadioButton radioButton_doNothing;
         /// <summary>
         /// Public for the caller to read after the dialog closes.
         /// </summary>
