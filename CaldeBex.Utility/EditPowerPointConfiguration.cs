@@ -73,22 +73,22 @@ namespace CaldeBex.Utility
 
             me = "The DETAIL master layout";
             toolTip22.ToolTipTitle = label14.Text;
-            toolTip22.SetToolTip(this.actIPaperComboBox, me);
+            toolTip22.SetToolTip(this.actISlideComboBox, me);
             toolTip22.SetToolTip(this.label14, me);
 
             me = "The slide that is displayed when the user selects SKETCH ON PAPER";
             toolTip23.ToolTipTitle = label21.Text;
-            toolTip23.SetToolTip(this.actIEditComboBox, me);
+            toolTip23.SetToolTip(this.ctaSlideComboBox, me);
             toolTip23.SetToolTip(this.label21, me);
 
             me = "The slide that is displayed when the user selects SKETCH ON SCREEN";
             toolTip24.ToolTipTitle = label22.Text;
-            toolTip24.SetToolTip(this.actIWriteComboBox, me);
+            toolTip24.SetToolTip(this.keyPointSlideComboBox, me);
             toolTip24.SetToolTip(this.label22, me);
 
             me = "The slide that opens up the narration editor the first time and then does what the user requested the first time.";
             toolTip25.ToolTipTitle = label23.Text;
-            toolTip25.SetToolTip(this.actINarrateComboBox, me);
+            toolTip25.SetToolTip(this.explanationSlideComboBox, me);
             toolTip25.SetToolTip(this.label23, me);
 
             me = "The slide that opens up the narration editor.";
@@ -117,12 +117,12 @@ namespace CaldeBex.Utility
 
             me = "The master sketch that lets the user select ACT I in SKETCHER";
             toolTip6.ToolTipTitle = label27.Text;
-            toolTip6.SetToolTip(this.actIMasterDesignComboBox , me);
+            toolTip6.SetToolTip(this.sketchMasterDesignComboBox , me);
             toolTip6.SetToolTip(this.label27, me);
 
             me = "The master design whose layouts are used for the slides";
             toolTip13.ToolTipTitle = label26.Text;
-            toolTip13.SetToolTip(this.actIEditDesignComboBox, me);
+            toolTip13.SetToolTip(this.slideMasterDesignComboBox, me);
             toolTip13.SetToolTip(this.label26, me);
 
             // Focus starts on the automatic mode box, which has TabIndex 0.
@@ -178,10 +178,10 @@ namespace CaldeBex.Utility
                 // These Enabled values come from the constructor argument. The double toggle above
                 // has already replaced them with values based on the stored setting, so these
                 // lines decide the final state.
-                this.actIMasterDesignComboBox.Enabled = canMastersBeGroupedAsLayouts;
-                this.actIMasterDesignComboBox.Text = currentConfiguration.get_topMaster_sketchDesignName(true);
-                this.actIEditDesignComboBox.Enabled = canMastersBeGroupedAsLayouts;
-                this.actIEditDesignComboBox.Text = currentConfiguration.get_topMaster_designLayoutName(true);
+                this.sketchMasterDesignComboBox.Enabled = canMastersBeGroupedAsLayouts;
+                this.sketchMasterDesignComboBox.Text = currentConfiguration.get_topMaster_sketchDesignName(true);
+                this.slideMasterDesignComboBox.Enabled = canMastersBeGroupedAsLayouts;
+                this.slideMasterDesignComboBox.Text = currentConfiguration.get_topMaster_designLayoutName(true);
                 // The design lists are filled only after each combo's Text has been set. The
                 // layout and slide loaders below match that Text against design names, so setting
                 // the two design names first is what picks which design's layouts are offered.
@@ -199,10 +199,10 @@ namespace CaldeBex.Utility
                 loadMasterLayoutsOptions();
 
                 
-                this.actIPaperComboBox.Text = currentConfiguration.get_actI_designLayoutName(true);
-                this.actIEditComboBox.Text = currentConfiguration.get_CTA_designLayoutName(true);
-                this.actIWriteComboBox.Text = currentConfiguration.get_keyPoint_designLayoutName(true);
-                this.actINarrateComboBox.Text = currentConfiguration.get_explanation_designLayoutName(true);
+                this.actISlideComboBox.Text = currentConfiguration.get_actI_designLayoutName(true);
+                this.ctaSlideComboBox.Text = currentConfiguration.get_CTA_designLayoutName(true);
+                this.keyPointSlideComboBox.Text = currentConfiguration.get_keyPoint_designLayoutName(true);
+                this.explanationSlideComboBox.Text = currentConfiguration.get_explanation_designLayoutName(true);
                 this.detailSlideComboBox.Text = currentConfiguration.get_detail_designLayoutName(true);
                 // This does the same for the five slide combos, using the design named in the
                 // slide master combo.
@@ -282,20 +282,20 @@ namespace CaldeBex.Utility
 
             if (canMastersBeGroupedAsLayouts)
             {
-                this.actIMasterDesignComboBox.Items.Clear();
+                this.sketchMasterDesignComboBox.Items.Clear();
 
                 // Every element of designNames is cast to Design. An element of any other type
                 // throws InvalidCastException here.
                 for (int i = 0; i < this.designNames.Count; i++)
-                    this.actIMasterDesignComboBox.Items.Add(((Design)this.designNames[i]).name);
+                    this.sketchMasterDesignComboBox.Items.Add(((Design)this.designNames[i]).name);
             }
 
             if (canMastersBeGroupedAsLayouts)
             {
-                this.actIEditDesignComboBox.Items.Clear();
+                this.slideMasterDesignComboBox.Items.Clear();
 
                 for (int i = 0; i < this.designNames.Count; i++)
-                    this.actIEditDesignComboBox.Items.Add(((Design)this.designNames[i]).name);
+                    this.slideMasterDesignComboBox.Items.Add(((Design)this.designNames[i]).name);
 
 
             }
@@ -326,7 +326,7 @@ namespace CaldeBex.Utility
                 // in case, both sets of layouts are added. If nothing matches, including when the
                 // Text is empty after ungrouping, the lists stay empty.
                 for (int i = 0; i < this.designNames.Count; i++)
-                    if ((( Design)this.designNames[i]).name.ToLower () == this.actIMasterDesignComboBox.Text.ToLower() )
+                    if ((( Design)this.designNames[i]).name.ToLower () == this.sketchMasterDesignComboBox.Text.ToLower() )
                     {
                         // One array feeds all five combos, so they always offer the same choices.
                         object[] layouts1 = ((Design)this.designNames[i]).layouts.ToArray();
@@ -359,10 +359,10 @@ namespace CaldeBex.Utility
         private void loadSlideOptions()
         {
 
-            this.actIPaperComboBox.Items.Clear();
-            this.actIEditComboBox.Items.Clear();
-            this.actIWriteComboBox.Items.Clear();
-            this.actINarrateComboBox.Items.Clear();
+            this.actISlideComboBox.Items.Clear();
+            this.ctaSlideComboBox.Items.Clear();
+            this.keyPointSlideComboBox.Items.Clear();
+            this.explanationSlideComboBox.Items.Clear();
             this.detailSlideComboBox.Items.Clear();
 
        
@@ -372,23 +372,23 @@ namespace CaldeBex.Utility
                 // Matching ignores case, and every match is added. When no design matches, the
                 // slide lists are left empty.
                 for (int i = 0; i < this.designNames.Count; i++)
-                    if ( this.actIEditDesignComboBox.Text.ToLower ()  == ((Design)this.designNames[i]).name.ToLower())
+                    if ( this.slideMasterDesignComboBox.Text.ToLower ()  == ((Design)this.designNames[i]).name.ToLower())
                     {
                         object[] layouts1 =  ((Design)this.designNames[i]).layouts.ToArray();
-                        this.actIPaperComboBox.Items.AddRange(layouts1);
-                        this.actIEditComboBox.Items.AddRange(layouts1);
-                        this.actIWriteComboBox.Items.AddRange(layouts1);
-                        this.actINarrateComboBox.Items.AddRange(layouts1);
+                        this.actISlideComboBox.Items.AddRange(layouts1);
+                        this.ctaSlideComboBox.Items.AddRange(layouts1);
+                        this.keyPointSlideComboBox.Items.AddRange(layouts1);
+                        this.explanationSlideComboBox.Items.AddRange(layouts1);
                         this.detailSlideComboBox.Items.AddRange(layouts1);
                     }
             }
             else
                 for (int i = 0; i < this.designNames.Count; i++)
                 {
-                    this.actIPaperComboBox.Items.Add(((Design)this.designNames[i]).name);
-                    this.actIEditComboBox.Items.Add(((Design)this.designNames[i]).name);
-                    this.actIWriteComboBox.Items.Add(((Design)this.designNames[i]).name);
-                    this.actINarrateComboBox.Items.Add(((Design)this.designNames[i]).name);
+                    this.actISlideComboBox.Items.Add(((Design)this.designNames[i]).name);
+                    this.ctaSlideComboBox.Items.Add(((Design)this.designNames[i]).name);
+                    this.keyPointSlideComboBox.Items.Add(((Design)this.designNames[i]).name);
+                    this.explanationSlideComboBox.Items.Add(((Design)this.designNames[i]).name);
                     this.detailSlideComboBox.Items.Add(((Design)this.designNames[i]).name);
                 }
             
@@ -410,18 +410,18 @@ namespace CaldeBex.Utility
 
             this.currentConfiguration.mastersGroupedAsLayouts = this.groupMastersAction1.Checked;
 
-            this.currentConfiguration.topMaster_sketchDesignName = this.actIMasterDesignComboBox.Text;
+            this.currentConfiguration.topMaster_sketchDesignName = this.sketchMasterDesignComboBox.Text;
             this.currentConfiguration.actI_sketchDesignName = this.actILayoutComboBox.Text;
             this.currentConfiguration.CTA_sketchDesignName = this.ctaLayoutComboBox.Text;
             this.currentConfiguration.keyPoint_sketchDesignName = this.keyPointLayoutComboBox.Text;
             this.currentConfiguration.explanation_sketchDesignName = this.explanationLayoutComboBox.Text;
             this.currentConfiguration.detail_sketchDesignName = this.detailLayoutComboBox.Text;
 
-            this.currentConfiguration.topMaster_designLayoutName = this.actIEditDesignComboBox.Text;
-            this.currentConfiguration.actI_designLayoutName = this.actIPaperComboBox.Text;
-            this.currentConfiguration.CTA_designLayoutName = this.actIEditComboBox.Text;
-            this.currentConfiguration.keyPoint_designLayoutName = this.actIWriteComboBox.Text;
-            this.currentConfiguration.explanation_designLayoutName = this.actINarrateComboBox.Text;
+            this.currentConfiguration.topMaster_designLayoutName = this.slideMasterDesignComboBox.Text;
+            this.currentConfiguration.actI_designLayoutName = this.actISlideComboBox.Text;
+            this.currentConfiguration.CTA_designLayoutName = this.ctaSlideComboBox.Text;
+            this.currentConfiguration.keyPoint_designLayoutName = this.keyPointSlideComboBox.Text;
+            this.currentConfiguration.explanation_designLayoutName = this.explanationSlideComboBox.Text;
             this.currentConfiguration.detail_designLayoutName = this.detailSlideComboBox.Text;
 
             // The index-to-enum mapping must mirror the switch in loadConfiguration. Index 4, or
@@ -518,7 +518,7 @@ namespace CaldeBex.Utility
         /// section layout lists with that design's layouts. The typed Text of the section combos is
         /// not reset here.
         /// </summary>
-        private void topMasterDesignCombo_SelectedIndexChanged(object sender, EventArgs e)
+        private void sketchMasterDesignComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
 
 
@@ -532,7 +532,7 @@ namespace CaldeBex.Utility
         /// This is wired to the slide master design combo, so choosing a design refreshes only the
         /// slide combos.
         /// </summary>
-        private void actIMasterDesignCombo_SelectedIndexChanged(object sender, EventArgs e)
+        private void slideMasterDesignComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
 
             this.loadSlideOptions();
@@ -560,18 +560,18 @@ namespace CaldeBex.Utility
 
                 if (this.groupMastersAction1.Checked)
                 {
-                    this.actIEditDesignComboBox.Enabled = true;
-                    this.actIMasterDesignComboBox.Enabled = true;
+                    this.slideMasterDesignComboBox.Enabled = true;
+                    this.sketchMasterDesignComboBox.Enabled = true;
                     this.loadDesignOptions();
                 }
                 else
                 {
-                    this.actIEditDesignComboBox.Enabled = false;
+                    this.slideMasterDesignComboBox.Enabled = false;
                     // The design names are cleared when ungrouping so the loaders fall back to
                     // plain design names. Pressing OK afterwards saves these names as empty.
-                    this.actIEditDesignComboBox.Text = string.Empty;
-                    this.actIMasterDesignComboBox.Enabled = false;
-                    this.actIMasterDesignComboBox.Text = string.Empty;
+                    this.slideMasterDesignComboBox.Text = string.Empty;
+                    this.sketchMasterDesignComboBox.Enabled = false;
+                    this.sketchMasterDesignComboBox.Text = string.Empty;
                 }
 
             // Both lists are rebuilt whichever way the box changed, because the kind of item they
@@ -617,17 +617,17 @@ namespace CaldeBex.Utility
             this.toolTip26 = new System.Windows.Forms.ToolTip(this.components);
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.detailSlideComboBox = new System.Windows.Forms.ComboBox();
-            this.actINarrateComboBox = new System.Windows.Forms.ComboBox();
-            this.actIWriteComboBox = new System.Windows.Forms.ComboBox();
-            this.actIEditComboBox = new System.Windows.Forms.ComboBox();
-            this.actIPaperComboBox = new System.Windows.Forms.ComboBox();
-            this.actIEditDesignComboBox = new System.Windows.Forms.ComboBox();
+            this.explanationSlideComboBox = new System.Windows.Forms.ComboBox();
+            this.keyPointSlideComboBox = new System.Windows.Forms.ComboBox();
+            this.ctaSlideComboBox = new System.Windows.Forms.ComboBox();
+            this.actISlideComboBox = new System.Windows.Forms.ComboBox();
+            this.slideMasterDesignComboBox = new System.Windows.Forms.ComboBox();
             this.detailLayoutComboBox = new System.Windows.Forms.ComboBox();
             this.explanationLayoutComboBox = new System.Windows.Forms.ComboBox();
             this.keyPointLayoutComboBox = new System.Windows.Forms.ComboBox();
             this.ctaLayoutComboBox = new System.Windows.Forms.ComboBox();
             this.actILayoutComboBox = new System.Windows.Forms.ComboBox();
-            this.actIMasterDesignComboBox = new System.Windows.Forms.ComboBox();
+            this.sketchMasterDesignComboBox = new System.Windows.Forms.ComboBox();
             this.label26 = new System.Windows.Forms.Label();
             this.label27 = new System.Windows.Forms.Label();
             this.groupMastersAction1 = new System.Windows.Forms.CheckBox();
@@ -795,17 +795,17 @@ namespace CaldeBex.Utility
             // groupBox1
             // 
             this.groupBox1.Controls.Add(this.detailSlideComboBox);
-            this.groupBox1.Controls.Add(this.actINarrateComboBox);
-            this.groupBox1.Controls.Add(this.actIWriteComboBox);
-            this.groupBox1.Controls.Add(this.actIEditComboBox);
-            this.groupBox1.Controls.Add(this.actIPaperComboBox);
-            this.groupBox1.Controls.Add(this.actIEditDesignComboBox);
+            this.groupBox1.Controls.Add(this.explanationSlideComboBox);
+            this.groupBox1.Controls.Add(this.keyPointSlideComboBox);
+            this.groupBox1.Controls.Add(this.ctaSlideComboBox);
+            this.groupBox1.Controls.Add(this.actISlideComboBox);
+            this.groupBox1.Controls.Add(this.slideMasterDesignComboBox);
             this.groupBox1.Controls.Add(this.detailLayoutComboBox);
             this.groupBox1.Controls.Add(this.explanationLayoutComboBox);
             this.groupBox1.Controls.Add(this.keyPointLayoutComboBox);
             this.groupBox1.Controls.Add(this.ctaLayoutComboBox);
             this.groupBox1.Controls.Add(this.actILayoutComboBox);
-            this.groupBox1.Controls.Add(this.actIMasterDesignComboBox);
+            this.groupBox1.Controls.Add(this.sketchMasterDesignComboBox);
             this.groupBox1.Controls.Add(this.label26);
             this.groupBox1.Controls.Add(this.label27);
             this.groupBox1.Controls.Add(this.groupMastersAction1);
@@ -836,56 +836,56 @@ namespace CaldeBex.Utility
             this.detailSlideComboBox.Sorted = true;
             this.detailSlideComboBox.TabIndex = 14;
             // 
-            // actINarrateComboBox
+            // explanationSlideComboBox
             // 
-            this.actINarrateComboBox.FormattingEnabled = true;
-            this.actINarrateComboBox.Location = new System.Drawing.Point(584, 237);
-            this.actINarrateComboBox.MaxDropDownItems = 15;
-            this.actINarrateComboBox.Name = "actINarrateComboBox";
-            this.actINarrateComboBox.Size = new System.Drawing.Size(202, 21);
-            this.actINarrateComboBox.Sorted = true;
-            this.actINarrateComboBox.TabIndex = 13;
+            this.explanationSlideComboBox.FormattingEnabled = true;
+            this.explanationSlideComboBox.Location = new System.Drawing.Point(584, 237);
+            this.explanationSlideComboBox.MaxDropDownItems = 15;
+            this.explanationSlideComboBox.Name = "explanationSlideComboBox";
+            this.explanationSlideComboBox.Size = new System.Drawing.Size(202, 21);
+            this.explanationSlideComboBox.Sorted = true;
+            this.explanationSlideComboBox.TabIndex = 13;
             // 
-            // actIWriteComboBox
+            // keyPointSlideComboBox
             // 
-            this.actIWriteComboBox.FormattingEnabled = true;
-            this.actIWriteComboBox.Location = new System.Drawing.Point(585, 197);
-            this.actIWriteComboBox.MaxDropDownItems = 15;
-            this.actIWriteComboBox.Name = "actIWriteComboBox";
-            this.actIWriteComboBox.Size = new System.Drawing.Size(202, 21);
-            this.actIWriteComboBox.Sorted = true;
-            this.actIWriteComboBox.TabIndex = 12;
+            this.keyPointSlideComboBox.FormattingEnabled = true;
+            this.keyPointSlideComboBox.Location = new System.Drawing.Point(585, 197);
+            this.keyPointSlideComboBox.MaxDropDownItems = 15;
+            this.keyPointSlideComboBox.Name = "keyPointSlideComboBox";
+            this.keyPointSlideComboBox.Size = new System.Drawing.Size(202, 21);
+            this.keyPointSlideComboBox.Sorted = true;
+            this.keyPointSlideComboBox.TabIndex = 12;
             // 
-            // actIEditComboBox
+            // ctaSlideComboBox
             // 
-            this.actIEditComboBox.FormattingEnabled = true;
-            this.actIEditComboBox.Location = new System.Drawing.Point(584, 157);
-            this.actIEditComboBox.MaxDropDownItems = 15;
-            this.actIEditComboBox.Name = "actIEditComboBox";
-            this.actIEditComboBox.Size = new System.Drawing.Size(202, 21);
-            this.actIEditComboBox.Sorted = true;
-            this.actIEditComboBox.TabIndex = 11;
+            this.ctaSlideComboBox.FormattingEnabled = true;
+            this.ctaSlideComboBox.Location = new System.Drawing.Point(584, 157);
+            this.ctaSlideComboBox.MaxDropDownItems = 15;
+            this.ctaSlideComboBox.Name = "ctaSlideComboBox";
+            this.ctaSlideComboBox.Size = new System.Drawing.Size(202, 21);
+            this.ctaSlideComboBox.Sorted = true;
+            this.ctaSlideComboBox.TabIndex = 11;
             // 
-            // actIPaperComboBox
+            // actISlideComboBox
             // 
-            this.actIPaperComboBox.FormattingEnabled = true;
-            this.actIPaperComboBox.Location = new System.Drawing.Point(585, 117);
-            this.actIPaperComboBox.MaxDropDownItems = 15;
-            this.actIPaperComboBox.Name = "actIPaperComboBox";
-            this.actIPaperComboBox.Size = new System.Drawing.Size(202, 21);
-            this.actIPaperComboBox.Sorted = true;
-            this.actIPaperComboBox.TabIndex = 10;
+            this.actISlideComboBox.FormattingEnabled = true;
+            this.actISlideComboBox.Location = new System.Drawing.Point(585, 117);
+            this.actISlideComboBox.MaxDropDownItems = 15;
+            this.actISlideComboBox.Name = "actISlideComboBox";
+            this.actISlideComboBox.Size = new System.Drawing.Size(202, 21);
+            this.actISlideComboBox.Sorted = true;
+            this.actISlideComboBox.TabIndex = 10;
             // 
-            // actIEditDesignComboBox
+            // slideMasterDesignComboBox
             // 
-            this.actIEditDesignComboBox.FormattingEnabled = true;
-            this.actIEditDesignComboBox.Location = new System.Drawing.Point(555, 77);
-            this.actIEditDesignComboBox.MaxDropDownItems = 15;
-            this.actIEditDesignComboBox.Name = "actIEditDesignComboBox";
-            this.actIEditDesignComboBox.Size = new System.Drawing.Size(202, 21);
-            this.actIEditDesignComboBox.Sorted = true;
-            this.actIEditDesignComboBox.TabIndex = 9;
-            this.actIEditDesignComboBox.SelectedIndexChanged += new System.EventHandler(this.actIMasterDesignCombo_SelectedIndexChanged);
+            this.slideMasterDesignComboBox.FormattingEnabled = true;
+            this.slideMasterDesignComboBox.Location = new System.Drawing.Point(555, 77);
+            this.slideMasterDesignComboBox.MaxDropDownItems = 15;
+            this.slideMasterDesignComboBox.Name = "slideMasterDesignComboBox";
+            this.slideMasterDesignComboBox.Size = new System.Drawing.Size(202, 21);
+            this.slideMasterDesignComboBox.Sorted = true;
+            this.slideMasterDesignComboBox.TabIndex = 9;
+            this.slideMasterDesignComboBox.SelectedIndexChanged += new System.EventHandler(this.slideMasterDesignComboBox_SelectedIndexChanged);
             // 
             // detailLayoutComboBox
             // 
@@ -937,16 +937,16 @@ namespace CaldeBex.Utility
             this.actILayoutComboBox.Sorted = true;
             this.actILayoutComboBox.TabIndex = 4;
             // 
-            // actIMasterDesignComboBox
+            // sketchMasterDesignComboBox
             // 
-            this.actIMasterDesignComboBox.FormattingEnabled = true;
-            this.actIMasterDesignComboBox.Location = new System.Drawing.Point(145, 77);
-            this.actIMasterDesignComboBox.MaxDropDownItems = 15;
-            this.actIMasterDesignComboBox.Name = "actIMasterDesignComboBox";
-            this.actIMasterDesignComboBox.Size = new System.Drawing.Size(202, 21);
-            this.actIMasterDesignComboBox.Sorted = true;
-            this.actIMasterDesignComboBox.TabIndex = 3;
-            this.actIMasterDesignComboBox.SelectedIndexChanged += new System.EventHandler(this.topMasterDesignCombo_SelectedIndexChanged);
+            this.sketchMasterDesignComboBox.FormattingEnabled = true;
+            this.sketchMasterDesignComboBox.Location = new System.Drawing.Point(145, 77);
+            this.sketchMasterDesignComboBox.MaxDropDownItems = 15;
+            this.sketchMasterDesignComboBox.Name = "sketchMasterDesignComboBox";
+            this.sketchMasterDesignComboBox.Size = new System.Drawing.Size(202, 21);
+            this.sketchMasterDesignComboBox.Sorted = true;
+            this.sketchMasterDesignComboBox.TabIndex = 3;
+            this.sketchMasterDesignComboBox.SelectedIndexChanged += new System.EventHandler(this.sketchMasterDesignComboBox_SelectedIndexChanged);
             // 
             // label26
             // 
@@ -1153,17 +1153,17 @@ namespace CaldeBex.Utility
         private System.Windows.Forms.ToolTip toolTip12;
         private System.Windows.Forms.ToolTip toolTip6;
         private System.Windows.Forms.ToolTip toolTip13;
-        private System.Windows.Forms.ComboBox actIMasterDesignComboBox;
+        private System.Windows.Forms.ComboBox sketchMasterDesignComboBox;
         private System.Windows.Forms.ComboBox actILayoutComboBox;
         private System.Windows.Forms.ComboBox keyPointLayoutComboBox;
         private System.Windows.Forms.ComboBox ctaLayoutComboBox;
         private System.Windows.Forms.ComboBox explanationLayoutComboBox;
         private System.Windows.Forms.ComboBox detailLayoutComboBox;
-        private System.Windows.Forms.ComboBox actIEditDesignComboBox;
-        private System.Windows.Forms.ComboBox actIPaperComboBox;
-        private System.Windows.Forms.ComboBox actIEditComboBox;
-        private System.Windows.Forms.ComboBox actIWriteComboBox;
-        private System.Windows.Forms.ComboBox actINarrateComboBox;
+        private System.Windows.Forms.ComboBox slideMasterDesignComboBox;
+        private System.Windows.Forms.ComboBox actISlideComboBox;
+        private System.Windows.Forms.ComboBox ctaSlideComboBox;
+        private System.Windows.Forms.ComboBox keyPointSlideComboBox;
+        private System.Windows.Forms.ComboBox explanationSlideComboBox;
         private System.Windows.Forms.ComboBox detailSlideComboBox;
         private System.Windows.Forms.Button restoreDefaultButton;
         private System.Windows.Forms.ComboBox afterFinalDesignCombo;
