@@ -134,10 +134,10 @@ namespace CaldeBex.Utility
             this.comboBox_newTopFinalDesign = new System.Windows.Forms.ComboBox();
             this.SuspendLayout();
             // 
-            // button1
+            // button_ok
             // 
             this.button_ok.Location = new System.Drawing.Point(358, 248);
-            this.button_ok.Name = "button1";
+            this.button_ok.Name = "button_ok";
             this.button_ok.Size = new System.Drawing.Size(145, 30);
             this.button_ok.TabIndex = 0;
             this.button_ok.Text = "OK";
@@ -181,12 +181,12 @@ namespace CaldeBex.Utility
 
             });
             // 
-            // radioButton1
+            // radioButton_changeConfiguration
             // 
             this.radioButton_changeConfiguration.AutoSize = true;
             this.radioButton_changeConfiguration.Checked = true;
             this.radioButton_changeConfiguration.Location = new System.Drawing.Point(28, 69);
-            this.radioButton_changeConfiguration.Name = "radioButton1";
+            this.radioButton_changeConfiguration.Name = "radioButton_changeConfiguration";
             this.radioButton_changeConfiguration.Size = new System.Drawing.Size(337, 17);
             this.radioButton_changeConfiguration.TabIndex = 1;
             this.radioButton_changeConfiguration.TabStop = true;
@@ -200,11 +200,11 @@ namespace CaldeBex.Utility
                 }
             });
             // 
-            // radioButton2
+            // radioButton_doNothing
             // 
             this.radioButton_doNothing.AutoSize = true;
             this.radioButton_doNothing.Location = new System.Drawing.Point(28, 206);
-            this.radioButton_doNothing.Name = "radioButton2";
+            this.radioButton_doNothing.Name = "radioButton_doNothing";
             this.radioButton_doNothing.Size = new System.Drawing.Size(318, 17);
             this.radioButton_doNothing.TabIndex = 6;
             this.radioButton_doNothing.TabStop = true;
@@ -222,30 +222,30 @@ namespace CaldeBex.Utility
             this.label_error.Text = "A tag in the file has a design name listed that doesn\'t exist in the configuratio" +
     "n file.\r\nSpecify how you want to continue:";
             // 
-            // label3
+            // label_finalDesign
             // 
             this.label_finalDesign.AutoSize = true;
             this.label_finalDesign.Location = new System.Drawing.Point(79, 183);
-            this.label_finalDesign.Name = "label3";
+            this.label_finalDesign.Name = "label_finalDesign";
             this.label_finalDesign.Size = new System.Drawing.Size(122, 13);
             this.label_finalDesign.TabIndex = 23;
             this.label_finalDesign.Text = "Final Design Template:";
             // 
-            // label4
+            // label_sketches
             // 
             this.label_sketches.AutoSize = true;
             this.label_sketches.Location = new System.Drawing.Point(79, 157);
-            this.label_sketches.Name = "label4";
+            this.label_sketches.Name = "label_sketches";
             this.label_sketches.Size = new System.Drawing.Size(109, 13);
             this.label_sketches.TabIndex = 22;
             this.label_sketches.Text = "Sketches Template:";
             // 
-            // radioButton3
+            // radioButton_multipleLayouts
             // 
             this.radioButton_multipleLayouts.AutoSize = true;
             this.radioButton_multipleLayouts.CheckAlign = System.Drawing.ContentAlignment.TopLeft;
             this.radioButton_multipleLayouts.Location = new System.Drawing.Point(28, 117);
-            this.radioButton_multipleLayouts.Name = "radioButton3";
+            this.radioButton_multipleLayouts.Name = "radioButton_multipleLayouts";
             this.radioButton_multipleLayouts.Size = new System.Drawing.Size(455, 30);
             this.radioButton_multipleLayouts.TabIndex = 3;
             this.radioButton_multipleLayouts.TabStop = true;
@@ -262,40 +262,40 @@ namespace CaldeBex.Utility
             });
             this.radioButton_multipleLayouts.EnabledChanged += new System.EventHandler(this.radioButton_multipleLayouts_EnabledChanged);
             // 
-            // comboBox1
+            // comboBox_newDesignName
             // 
             this.comboBox_newDesignName.FormattingEnabled = true;
             this.comboBox_newDesignName.Location = new System.Drawing.Point(101, 90);
-            this.comboBox_newDesignName.Name = "comboBox1";
+            this.comboBox_newDesignName.Name = "comboBox_newDesignName";
             this.comboBox_newDesignName.Size = new System.Drawing.Size(319, 21);
             this.comboBox_newDesignName.TabIndex = 25;
             this.comboBox_newDesignName.SelectedIndexChanged += new System.EventHandler(this.comboBox_newDesignName_Changed);
             this.comboBox_newDesignName.TextChanged += new System.EventHandler(this.comboBox_newDesignName_Changed);
 
             // 
-            // comboBox3
+            // comboBox_newTopSketches
             // 
             this.comboBox_newTopSketches.FormattingEnabled = true;
             this.comboBox_newTopSketches.Location = new System.Drawing.Point(207, 154);
-            this.comboBox_newTopSketches.Name = "comboBox3";
+            this.comboBox_newTopSketches.Name = "comboBox_newTopSketches";
             this.comboBox_newTopSketches.Size = new System.Drawing.Size(213, 21);
             this.comboBox_newTopSketches.TabIndex = 26;
             this.comboBox_newTopSketches.SelectedIndexChanged += new System.EventHandler(this.comboBox_newTopSketches_Changed);
             this.comboBox_newTopSketches.TextChanged += new System.EventHandler(this.comboBox_newTopSketches_Changed);
             
             // 
-            // comboBox4
+            // comboBox_newTopFinalDesign
             // 
             this.comboBox_newTopFinalDesign.FormattingEnabled = true;
             this.comboBox_newTopFinalDesign.Location = new System.Drawing.Point(207, 180);
-            this.comboBox_newTopFinalDesign.Name = "comboBox4";
+            this.comboBox_newTopFinalDesign.Name = "comboBox_newTopFinalDesign";
             this.comboBox_newTopFinalDesign.Size = new System.Drawing.Size(213, 21);
             this.comboBox_newTopFinalDesign.TabIndex = 27;
             this.comboBox_newTopFinalDesign.SelectedIndexChanged += new System.EventHandler(this.comboBox_newTopFinalDesign_Changed);
             this.comboBox_newTopFinalDesign.TextChanged += new System.EventHandler(this.comboBox_newTopFinalDesign_Changed);
 
             // 
-            // HandleError_UnknownDesign
+            // HandleError_PowerPointUnknownDesign
             // 
             this.AcceptButton = this.button_ok;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -315,7 +315,7 @@ namespace CaldeBex.Utility
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximumSize = new System.Drawing.Size(521, 316);
             this.MinimumSize = new System.Drawing.Size(521, 316);
-            this.Name = "HandleError_UnknownDesign";
+            this.Name = "HandleError_PowerPointUnknownDesign";
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Unknown Design Name";

@@ -112,7 +112,7 @@ namespace CaldeBex.Utility
         /// Wired to CheckedChanged, so it runs on both check and uncheck; focus moves to the combo
         /// box only on check.
         /// </summary>
-        private void radioButton_applyNewDesign_CheckStateChanged(object sender, EventArgs e)
+        private void radioButton_applyNewDesign_CheckedChanged(object sender, EventArgs e)
         {
             if (radioButton_applyNewDesign.Checked == true)
             {
@@ -124,7 +124,7 @@ namespace CaldeBex.Utility
         /// Wired to both SelectedIndexChanged and TextChanged, so typing in the combo box or
         /// clearing it, including Items.Clear in fillNewDesignName, also checks applyNewDesign.
         /// </summary>
-        private void comboBox_newDesignName_SelectionChangeCommitted(object sender, EventArgs e)
+        private void comboBox_newDesignName_Changed(object sender, EventArgs e)
         {
             radioButton_applyNewDesign.Checked = true;
         }
@@ -377,7 +377,7 @@ namespace CaldeBex.Utility
             this.radioButton_applyNewDesign.TabStop = true;
             this.radioButton_applyNewDesign.Text = "Folie einem vorhandenen Design zuordnen, als \'Folie verbergen\'";
             this.radioButton_applyNewDesign.UseVisualStyleBackColor = true;
-            this.radioButton_applyNewDesign.CheckedChanged += new System.EventHandler(this.radioButton_applyNewDesign_CheckStateChanged);
+            this.radioButton_applyNewDesign.CheckedChanged += new System.EventHandler(this.radioButton_applyNewDesign_CheckedChanged);
             // 
             // label_newDesign
             // 
@@ -395,8 +395,8 @@ namespace CaldeBex.Utility
             this.comboBox_newDesignName.Name = "comboBox_newDesignName";
             this.comboBox_newDesignName.Size = new System.Drawing.Size(319, 21);
             this.comboBox_newDesignName.TabIndex = 14;
-            this.comboBox_newDesignName.SelectedIndexChanged += new System.EventHandler(this.comboBox_newDesignName_SelectionChangeCommitted);
-            this.comboBox_newDesignName.TextChanged += new System.EventHandler(this.comboBox_newDesignName_SelectionChangeCommitted);
+            this.comboBox_newDesignName.SelectedIndexChanged += new System.EventHandler(this.comboBox_newDesignName_Changed);
+            this.comboBox_newDesignName.TextChanged += new System.EventHandler(this.comboBox_newDesignName_Changed);
             // 
             // radioButton_considerTopSketch
             // 

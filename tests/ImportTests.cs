@@ -53,7 +53,7 @@ namespace CaldeBex.Tests
             PickStory(story);
 
             Import(User.Press("updateConfiguration", "OK"),
-                User.Press("radioButton2", "OK"),
+                User.Press("radioButton_doNothing", "OK"),
                 User.Press("deleteSlides", "OK"));
 
             Assert.Equal(new[] { "Keep me" }, Titles());
