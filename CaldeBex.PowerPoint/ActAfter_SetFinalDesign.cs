@@ -20,7 +20,7 @@ namespace CaldeBex.PowerPoint
         {
             if (!radioButton_editSlide.Checked && !radioButton_doNothing.Checked)
             {
-                DialogResult res = System.Windows.Forms.MessageBox.Show(Res.TwNo01, Res.TwNo02);
+                System.Windows.Forms.MessageBox.Show(Res.TwNo01, Res.TwNo02);
                 return;
             }
 

@@ -49,7 +49,7 @@ namespace CaldeBex.PowerPoint
             this.button_OK.Click += delegate(object sender, EventArgs e) {
                 if (!radioButton_launchShow.Checked && !radioButton_doNothing.Checked)
                 {
-                    System.Windows.Forms.DialogResult res = System.Windows.Forms.MessageBox.Show(Res.TwNo01, Res.TwNo02);
+                    System.Windows.Forms.MessageBox.Show(Res.TwNo01, Res.TwNo02);
                     return;
                 }
 

@@ -1665,7 +1665,7 @@ namespace CaldeBex.PowerPoint
 			try
 			{
 				newMasterIndex=application.ActivePresentation.Designs.Count+1;
-				Microsoft.Office.Interop.PowerPoint.Design design=application.ActivePresentation.Designs.Add(masterName,newMasterIndex);
+				application.ActivePresentation.Designs.Add(masterName,newMasterIndex);
 			}
 			catch
 			{
@@ -1678,7 +1678,7 @@ namespace CaldeBex.PowerPoint
 			newDesignObject.SlideMaster.Background.Fill.Visible=Microsoft.Office.Core.MsoTriState.msoTrue;
 			newDesignObject.SlideMaster.Background.Fill.ForeColor.RGB=16777215;
 			
-			newDesignObject.SlideMaster.Background.Fill.Transparency=(float)0;
+			newDesignObject.SlideMaster.Background.Fill.Transparency=0;
 			newDesignObject.SlideMaster.Background.Fill.Solid();
 
 			//configure the shapes of the master slide shot

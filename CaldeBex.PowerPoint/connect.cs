@@ -250,9 +250,9 @@ namespace CaldeBex.PowerPoint
 				// The reader is closed only on success; an exception from ReadToEnd leaves the
 				// file open until the reader is finalized.
 				TextReader tr = new StreamReader(utility.getPowerPointCustomUIFilename()); 
-				string test = tr.ReadToEnd(); 
+				string customUI = tr.ReadToEnd(); 
 				tr.Close();
-				return test;
+				return customUI;
 			}
 			catch (System.Exception exc)
 			{
@@ -421,7 +421,7 @@ namespace CaldeBex.PowerPoint
 			{
 				using (GiveToAFriend form = new GiveToAFriend())
 				{
-					DialogResult res = form.ShowDialog();
+					form.ShowDialog();
 					// The dialog result is ignored and doGive alone decides. It is set only by the
 					// form's two buttons, so closing the dialog any other way leaves it false.
 					if(form.doGive)

@@ -98,9 +98,8 @@ namespace CaldeBex.Utility
         {
             HandleError_PowerPointUnknownDesign dialog = new HandleError_PowerPointUnknownDesign(designNames);
 
-            Label msgLabel = dialog.label_error;
-            msgLabel.Text = "PowerPoint document '" + designDisplayName + "' creation failed.\n" +
-                            "IXRANO has never met this design before:\n\n";
+            dialog.label_error.Text = "PowerPoint document '" + designDisplayName + "' creation failed.\n" +
+                                      "IXRANO has never met this design before:\n\n";
 
             // The 90 limit is measured to the first line break, which comes right after the
             // display name. For example, a 70-character name gives a first line of about 100
@@ -157,16 +156,13 @@ namespace CaldeBex.Utility
                                                                             , ArrayList designNames
                                                                             , bool fromScalingError)
         {
-            string topSketchesName = null;
-            string topFinalDesignName = null;
-
             return PowerPointUnknownLayout(designName
                                           ,ref newDesignName
                                           , slideNumber
                                           , designNames
                                           , designName
-                                          , topSketchesName
-                                          , topFinalDesignName
+                                          , null
+                                          , null
                                           , fromScalingError);
         }
 
@@ -188,10 +184,9 @@ namespace CaldeBex.Utility
                 dialog.radioButton_showSlide.Enabled = false;
             }
 
-            Label msgLabel = dialog.label_error;
-            msgLabel.Text = "PowerPoint document '" + designDisplayName + "': " +
-                            "IXRANO has never met this design before:\n\n" +
-                            "(Slide number: " + slideNumber + ").\n";
+            dialog.label_error.Text = "PowerPoint document '" + designDisplayName + "': " +
+                                      "IXRANO has never met this design before:\n\n" +
+                                      "(Slide number: " + slideNumber + ").\n";
 
             // The limit is 98 here because this first line carries a shorter fixed prefix than the
             // unknown-design message.
@@ -236,12 +231,11 @@ namespace CaldeBex.Utility
         {
             HandleError_PowerPointDefaultSlidesMismatch dialog = new HandleError_PowerPointDefaultSlidesMismatch();
 
-            Label msgLabel = dialog.label_error;
-            msgLabel.Text = "The default PowerPoint document contains " +
-                            slidesNumber +
-                            " slides instead of " +
-                            defaultSlidesNumber +
-                            ", which is incompatible with Anyplan.";
+            dialog.label_error.Text = "The default PowerPoint document contains " +
+                                      slidesNumber +
+                                      " slides instead of " +
+                                      defaultSlidesNumber +
+                                      ", which is incompatible with Anyplan.";
 
             dialog.ShowDialog();
             dialog.Dispose();

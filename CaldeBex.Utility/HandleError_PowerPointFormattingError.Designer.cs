@@ -44,7 +44,7 @@ namespace CaldeBex.Utility {
             this.save_button.UseVisualStyleBackColor = true;
             this.save_button.Click += new System.EventHandler((sender, e) => {
                 if(!doNothing.Checked && !deleteSlides.Checked) {
-                    System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Please select one of the listed options", "Warning");
+                    System.Windows.Forms.MessageBox.Show("Please select one of the listed options", "Warning");
                     return;
                 }
                 if(deleteSlides.Checked) {

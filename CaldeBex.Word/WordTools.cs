@@ -53,11 +53,10 @@ namespace CaldeBex.Word {
             wordApplication = appCls;
             object nullobject = System.Reflection.Missing.Value;
             object isreadonly = true;
-            object isvisable = false;
+            object isvisible = false;
             Object myfile = fileName;
-            appCls.Documents.Open(ref myfile, ref nullobject, ref isreadonly, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref isvisable, ref nullobject, ref nullobject, ref nullobject, ref nullobject);
-            Word.Document doc = appCls.ActiveDocument;
-            return doc;
+            appCls.Documents.Open(ref myfile, ref nullobject, ref isreadonly, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref nullobject, ref isvisible, ref nullobject, ref nullobject, ref nullobject, ref nullobject);
+            return appCls.ActiveDocument;
         }
 
         /// <summary>
