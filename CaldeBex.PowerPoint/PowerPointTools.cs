@@ -141,7 +141,7 @@ namespace CaldeBex.PowerPoint
 				bool goToNextSlide=true;
 
 				//SlideLayout1 mode
-				if (isASketchSlide(application,i))
+				if (isATitleSlide(application,i))
 				{
 					applyDesignToSlide(i,configuration.actI_designLayoutName,false,application,configuration);
 					// Applying a design resets the layout, so the title layout is forced again to
@@ -217,7 +217,7 @@ namespace CaldeBex.PowerPoint
 				bool goToNextSlide=true;
 
 				//SlideLayout1 mode
-				if (isASketchSlide(application,i))
+				if (isATitleSlide(application,i))
 				{
 					showSlide(application,i);
 				}
@@ -289,7 +289,7 @@ namespace CaldeBex.PowerPoint
 				bool goToNextSlide=true;
 
 				//SlideLayout1 mode
-				if (isASketchSlide(application,i))
+				if (isATitleSlide(application,i))
 				{
 					showSlide(application,i);
 				}
@@ -361,7 +361,7 @@ namespace CaldeBex.PowerPoint
 				bool goToNextSlide=true;
 
 				//SlideLayout1 mode
-				if (isASketchSlide(application,i))
+				if (isATitleSlide(application,i))
 				{
 					showSlide(application,i);
 				}
@@ -1099,7 +1099,7 @@ namespace CaldeBex.PowerPoint
 				application.ActivePresentation.Slides[slideIndex].SlideShowTransition.Hidden=Microsoft.Office.Core.MsoTriState.msoFalse;	
 		}
 
-		private bool isASketchSlide(Microsoft.Office.Interop.PowerPoint.Application application,int slideIndex)
+		private bool isATitleSlide(Microsoft.Office.Interop.PowerPoint.Application application,int slideIndex)
 		{
 			if (slideIndex>0 && slideIndex<=application.ActivePresentation.Slides.Count)
 				return application.ActivePresentation.Slides[slideIndex].Layout==PpSlideLayout.ppLayoutTitle;
